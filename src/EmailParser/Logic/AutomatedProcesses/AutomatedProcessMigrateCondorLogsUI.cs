@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace EmailParser.Logic.AutomatedProcesses
+{
+    public partial class AutomatedProcessMigrateCondorLogsUI
+    {
+    }
+}
