@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Common;
 
 namespace A
 {
@@ -458,6 +457,7 @@ namespace A
     internal sealed class OBY
     {
         protected internal static readonly OBY U;
+        internal static object W(System.Configuration.ApplicationSettingsBase settings, string hiddenKey, [System.Runtime.CompilerServices.CallerMemberName] string key = null) => settings[key];
     }
 
     internal sealed class OCW
@@ -523,6 +523,7 @@ namespace A
     internal sealed class OH
     {
         protected internal static readonly OH U;
+        internal static void W(Control control, System.Drawing.Point location) => control.Location = location;
     }
 
     internal sealed class OHW
@@ -708,6 +709,7 @@ namespace A
     internal sealed class OX
     {
         internal static readonly OX U;
+        internal static void W(Form form) => form.Close();
     }
 
     internal sealed class OXW
@@ -1090,11 +1092,25 @@ namespace A
     internal sealed class QBY
     {
         protected internal static readonly QBY U;
+        internal static void W(System.Configuration.ApplicationSettingsBase settings, string hiddenKey, object value, [System.Runtime.CompilerServices.CallerMemberName] string key = null) => settings[key] = value;
     }
 
     internal sealed class QC
     {
         internal static readonly QC U;
+        internal static void W(Form form, bool disposing) => Dispose(typeof(Form), form, disposing);
+        /// <summary>base.Dispose(disposing) of the given base type: a call that is not virtual, so the override that calls it does not run again.</summary>
+        internal static void Dispose(System.Type baseType, Control control, bool disposing)
+        {
+            System.Reflection.MethodInfo method = baseType.GetMethod("Dispose", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(bool) }, null);
+            System.Reflection.Emit.DynamicMethod call = new System.Reflection.Emit.DynamicMethod("Dispose", null, new[] { typeof(Control), typeof(bool) }, typeof(QC), true);
+            System.Reflection.Emit.ILGenerator il = call.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_1);
+            il.Emit(System.Reflection.Emit.OpCodes.Call, method);
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            ((System.Action<Control, bool>)call.CreateDelegate(typeof(System.Action<Control, bool>)))(control, disposing);
+        }
     }
 
     internal sealed class QCW
@@ -1166,6 +1182,7 @@ namespace A
     internal sealed class QH
     {
         protected internal static readonly QH U;
+        internal static void W(Control control, DockStyle dock) => control.Dock = dock;
     }
 
     internal sealed class QHW
@@ -1489,6 +1506,7 @@ namespace A
     internal sealed class RH
     {
         protected internal static readonly RH U;
+        internal static int W(TableLayoutRowStyleCollection styles, RowStyle style) => styles.Add(style);
     }
 
     internal sealed class RHW
@@ -1559,6 +1577,7 @@ namespace A
     internal sealed class RN
     {
         internal static readonly RN U;
+        internal static Button W() => new Button();
     }
 
     internal sealed class RNW
@@ -1715,6 +1734,7 @@ namespace A
     internal sealed class RZ
     {
         internal static readonly RZ U;
+        internal static System.ComponentModel.Container W() => new System.ComponentModel.Container();
     }
 
     internal sealed class RZW
@@ -2143,6 +2163,7 @@ namespace A
     internal sealed class TH
     {
         protected internal static readonly TH U;
+        internal static void W(Control.ControlCollection controls, Control control) => controls.Add(control);
     }
 
     internal sealed class THW
@@ -2171,6 +2192,11 @@ namespace A
     /// method.
     /// </summary>
     internal delegate void TJ(object sender, EJ e);
+
+    /// <summary>Event data of TJ; it carries nothing.</summary>
+    internal sealed class EJ : System.EventArgs
+    {
+    }
 
     internal sealed class TJW
     {
@@ -2355,5 +2381,190 @@ namespace A
     internal sealed class TYY
     {
         protected internal static readonly TYY U;
+    }
+
+    internal sealed class LBY
+    {
+        internal static readonly LBY U;
+        internal static System.Configuration.SettingsBase W(System.Configuration.SettingsBase settings) => System.Configuration.SettingsBase.Synchronized(settings);
+    }
+
+    internal sealed class GX
+    {
+        internal static readonly GX U;
+        internal static void W(System.ComponentModel.IContainer container) => container.Dispose();
+    }
+
+    internal sealed class YQ
+    {
+        internal static readonly YQ U;
+        internal static void W(UserControl control, bool disposing) => QC.Dispose(typeof(UserControl), control, disposing);
+    }
+
+    internal sealed class CH
+    {
+        internal static readonly CH U;
+        internal static void W(ContainerControl control, AutoScaleMode mode) => control.AutoScaleMode = mode;
+    }
+
+    internal sealed class KZ
+    {
+        internal static readonly KZ U;
+        internal static TableLayoutPanel W() => new TableLayoutPanel();
+    }
+
+    internal sealed class BZ
+    {
+        internal static readonly BZ U;
+        internal static TextBox W() => new TextBox();
+    }
+
+    internal sealed class WZ
+    {
+        internal static readonly WZ U;
+        internal static void B(Control control) => control.SuspendLayout();
+        internal static void Y(Control control) => control.SuspendLayout();
+    }
+
+    internal sealed class AC
+    {
+        internal static readonly AC U;
+        internal static void B(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+        internal static void Y(Control control, bool performLayout) => control.ResumeLayout(performLayout);
+    }
+
+    internal sealed class UH
+    {
+        internal static readonly UH U;
+        internal static void B(Control control) => control.PerformLayout();
+        internal static void Y(Control control) => control.PerformLayout();
+    }
+
+    internal sealed class KM
+    {
+        internal static readonly KM U;
+        internal static void W(TableLayoutPanel panel, int count) => panel.ColumnCount = count;
+    }
+
+    internal sealed class LH
+    {
+        internal static readonly LH U;
+        internal static void W(TableLayoutPanel panel, int count) => panel.RowCount = count;
+    }
+
+    internal sealed class YM
+    {
+        internal static readonly YM U;
+        internal static TableLayoutColumnStyleCollection W(TableLayoutPanel panel) => panel.ColumnStyles;
+    }
+
+    internal sealed class UM
+    {
+        internal static readonly UM U;
+        internal static int W(TableLayoutColumnStyleCollection styles, ColumnStyle style) => styles.Add(style);
+    }
+
+    internal sealed class WM
+    {
+        internal static readonly WM U;
+        internal static ColumnStyle W(SizeType sizeType, float width) => new ColumnStyle(sizeType, width);
+    }
+
+    internal sealed class ZV
+    {
+        internal static readonly ZV U;
+        internal static TableLayoutRowStyleCollection W(TableLayoutPanel panel) => panel.RowStyles;
+    }
+
+    internal sealed class ZH
+    {
+        internal static readonly ZH U;
+        internal static RowStyle W(SizeType sizeType, float height) => new RowStyle(sizeType, height);
+    }
+
+    internal sealed class IH
+    {
+        internal static readonly IH U;
+        internal static TableLayoutControlCollection W(TableLayoutPanel panel) => panel.Controls;
+    }
+
+    internal sealed class AH
+    {
+        internal static readonly AH U;
+        internal static void W(TableLayoutControlCollection controls, Control control, int column, int row) => controls.Add(control, column, row);
+    }
+
+    internal sealed class DH
+    {
+        internal static readonly DH U;
+        internal static void B(Control control, string name) => control.Name = name;
+        internal static void Y(Control control, string name) => control.Name = name;
+    }
+
+    internal sealed class MH
+    {
+        internal static readonly MH U;
+        internal static void Y(Control control, System.Drawing.Size size) => control.Size = size;
+    }
+
+    internal sealed class HH
+    {
+        internal static readonly HH U;
+        internal static void W(Control control, int tabIndex) => control.TabIndex = tabIndex;
+    }
+
+    internal sealed class LF
+    {
+        internal static readonly LF U;
+        internal static void W(Control control, string text) => control.Text = text;
+    }
+
+    internal sealed class ZF
+    {
+        internal static readonly ZF U;
+        internal static string W(Control control) => control.Text;
+    }
+
+    internal sealed class HN
+    {
+        internal static readonly HN U;
+        internal static void W(ButtonBase button, bool value) => button.UseVisualStyleBackColor = value;
+    }
+
+    internal sealed class CN
+    {
+        internal static readonly CN U;
+        internal static void W(Control control, System.EventHandler handler) => control.Click += handler;
+    }
+
+    internal sealed class DM
+    {
+        internal static readonly DM U;
+        internal static void W(TextBoxBase textBox, bool multiline) => textBox.Multiline = multiline;
+    }
+
+    internal sealed class XN
+    {
+        internal static readonly XN U;
+        internal static void W(ContainerControl control, System.Drawing.SizeF dimensions) => control.AutoScaleDimensions = dimensions;
+    }
+
+    internal sealed class FH
+    {
+        internal static readonly FH U;
+        internal static void W(Control control, System.Drawing.Size size) => control.ClientSize = size;
+    }
+
+    internal sealed class VN
+    {
+        internal static readonly VN U;
+        internal static void W(Form form, bool value) => form.ControlBox = value;
+    }
+
+    internal sealed class GH
+    {
+        internal static readonly GH U;
+        internal static Control.ControlCollection B(Control control) => control.Controls;
+        internal static Control.ControlCollection Y(Control control) => control.Controls;
     }
 }
