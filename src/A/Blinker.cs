@@ -67,6 +67,7 @@ namespace A
 
             return blinker;
         }
+        public static Blinker Show(Control target, int blinkCount, int blinkInterval, Color blinkColor, string blinkText) => Blink(target, blinkCount, blinkInterval, blinkColor, blinkText);
 
         /// <summary>
         /// Method to call for forcing the blink

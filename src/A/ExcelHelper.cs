@@ -34,5 +34,8 @@ namespace A
 
         public OfficeOpenXml.ExcelWorksheet Y;
 
+        public string path => U;
+        public OfficeOpenXml.ExcelPackage package => W;
+        public OfficeOpenXml.ExcelWorksheet worksheet => Y;
     }
 }

@@ -73,8 +73,14 @@ namespace A {
             }
             return LB.LicenseStatusEnum.expired;
         }
+        public static LB.LicenseStatusEnum status() => J();
+        public static int evaluation_days_left() => D();
+        public static string serial_number() => S();
+        public static void Refresh() => U = J();
+        public static bool Validate(string licenseString) => B(licenseString);
         public enum LicenseStatusEnum {
             before_evaluating,
+            first_run = before_evaluating,
             evaluation,
             expired,
             registered,

@@ -287,6 +287,48 @@ namespace A
 			}
 		}
 
+		// The main window's pipe reader (EvneFen.NW) takes "<s<id>>text" as the text shown for the
+		// source being worked on and "<i<n>" as the progress mark; the item id -1 clears it.
+		public static void C(int id, string text) => Logger.WritePipeLine("<s" + id.ToString() + ">" + text);
+
+		public static void V(int id) => Logger.WritePipeLine("<i" + id.ToString());
+
+		private static void WritePipeLine(string line)
+		{
+			if (Logger.LogWriter == null)
+			{
+				return;
+			}
+			try
+			{
+				Logger.LogWriter.Write("\r\n" + line);
+				Logger.LogWriter.Flush();
+			}
+			catch
+			{
+				if (!Logger.SuppressWriteErrors)
+				{
+					XF.W();
+				}
+			}
+		}
+
+		// other names callers use for the members above
+		public static StreamWriter U { get => Logger.LogWriter; set => Logger.LogWriter = value; }
+		public static bool B { get => Logger.SuppressWriteErrors; set => Logger.SuppressWriteErrors = value; }
+		public static XS S { get => Logger.CurrentEmail; set => Logger.CurrentEmail = value; }
+		public static void T(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void O() => Logger.TrimLogFile();
+		public static void Log(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void Log(int id) => Logger.V(id);
+		public static void debug(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void Post(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void ShowMessage(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void WriteProgress(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void SetStatusBarLabel(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
+		public static void SetWorkingEmailSourceId(int id) => Logger.V(id);
+		public static void SetAdditionalInfoOfMessages(int id) => Logger.V(id);
+
 		private static void CopyTail(string source, int keepBytes, string destination)
 		{
 			// Start offset of the kept tail; a zero or negative result leaves the file untouched

@@ -29,6 +29,7 @@ namespace A
     internal sealed class NH
     {
         internal static readonly NH U;
+        internal static RowStyle W() => new RowStyle();
     }
 
     internal sealed class NI
@@ -493,6 +494,7 @@ namespace A
     internal sealed class OF
     {
         protected internal static readonly OF U;
+        internal static void W(Control control, System.Drawing.Color color) => control.BackColor = color;
     }
 
     internal sealed class OFW
@@ -539,6 +541,7 @@ namespace A
     internal sealed class OI
     {
         internal static readonly OI U;
+        internal static string W(object first, object second, object third) => string.Concat(first, second, third);
     }
 
     internal sealed class OIW
@@ -865,6 +868,7 @@ namespace A
     internal sealed class PJW
     {
         internal static readonly PJW U;
+        internal static string W() => System.Environment.NewLine;
     }
 
     internal sealed class PJY
@@ -1218,6 +1222,7 @@ namespace A
     internal sealed class QKW
     {
         internal static readonly QKW U;
+        internal static void W(Form form, bool value) => form.ShowInTaskbar = value;
     }
 
     internal sealed class QKY
@@ -1836,6 +1841,7 @@ namespace A
         internal static readonly SH U;
 
         protected internal static readonly SH W;
+        internal static void Y(Form form, FormStartPosition position) => form.StartPosition = position;
     }
 
     internal sealed class SHW
@@ -2201,6 +2207,7 @@ namespace A
     internal sealed class TJW
     {
         internal static readonly TJW U;
+        internal static void W(Form form, SizeGripStyle style) => form.SizeGripStyle = style;
     }
 
     internal sealed class TJY
@@ -2566,5 +2573,131 @@ namespace A
         internal static readonly GH U;
         internal static Control.ControlCollection B(Control control) => control.Controls;
         internal static Control.ControlCollection Y(Control control) => control.Controls;
+    }
+
+    internal sealed class ML
+    {
+        internal static readonly ML U;
+        internal static System.DateTime W() => System.DateTime.Now;
+    }
+
+    internal sealed class XF
+    {
+        internal static readonly XF U;
+        internal static void W() => System.Windows.Forms.Application.Exit();
+    }
+
+    internal sealed class EJW
+    {
+        internal static readonly EJW U;
+        internal static void W(Form form, DialogResult result) => form.DialogResult = result;
+    }
+
+    internal sealed class IZ
+    {
+        internal static readonly IZ U;
+        internal static string W(string first, string second, string third) => string.Concat(first, second, third);
+    }
+
+    internal sealed class TZ
+    {
+        internal static readonly TZ U;
+        internal static Label W() => new Label();
+    }
+
+    internal sealed class WJW
+    {
+        internal static readonly WJW U;
+        internal static GroupBox W() => new GroupBox();
+    }
+
+    internal sealed class XH
+    {
+        internal static readonly XH U;
+        internal static void W(Control control, bool autoSize) => control.AutoSize = autoSize;
+    }
+
+    internal sealed class IM
+    {
+        internal static readonly IM U;
+        internal static void Y(Control control, Padding margin) => control.Margin = margin;
+    }
+
+    internal sealed class YBW
+    {
+        internal static readonly YBW U;
+        internal static void W(TableLayoutPanel panel, Control control, int span) => panel.SetColumnSpan(control, span);
+    }
+
+    internal sealed class UR
+    {
+        internal static readonly UR U;
+        internal static void W(Label label, System.Drawing.ContentAlignment alignment) => label.TextAlign = alignment;
+    }
+
+    internal sealed class CM
+    {
+        internal static readonly CM U;
+        internal static void W(Control control, Padding padding) => control.Padding = padding;
+    }
+
+    internal sealed class XDW
+    {
+        internal static readonly XDW U;
+        internal static void W(Control control, bool tabStop) => control.TabStop = tabStop;
+    }
+
+    internal sealed class BM
+    {
+        internal static readonly BM U;
+        internal static void W(TextBox textBox, ScrollBars scrollBars) => textBox.ScrollBars = scrollBars;
+    }
+
+    internal sealed class MQ
+    {
+        internal static readonly MQ U;
+        internal static void W(Button button, AutoSizeMode mode) => button.AutoSizeMode = mode;
+    }
+
+    internal sealed class JM
+    {
+        internal static readonly JM U;
+        internal static System.Drawing.Color W() => System.Drawing.Color.White;
+    }
+
+    internal sealed class FN
+    {
+        internal static readonly FN U;
+        internal static void W(Form form, FormBorderStyle style) => form.FormBorderStyle = style;
+    }
+
+    internal sealed class IKW
+    {
+        internal static readonly IKW U;
+        internal static void W(Control control, Padding padding) => control.Padding = padding;
+    }
+
+    internal sealed class FJW
+    {
+        internal static readonly FJW U;
+        internal static void W(Form form, bool value) => form.MaximizeBox = value;
+    }
+
+    internal sealed class AKW
+    {
+        internal static readonly AKW U;
+        internal static void W(Form form, bool value) => form.MinimizeBox = value;
+    }
+
+    internal sealed class GJW
+    {
+        internal static readonly GJW U;
+        internal static void W(Form form, bool value) => form.ShowIcon = value;
+    }
+
+    internal sealed class LKW
+    {
+        internal static readonly LKW U;
+        internal static void W(Form form, System.EventHandler handler) => form.Load += handler;
     }
 }

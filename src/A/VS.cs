@@ -35,6 +35,33 @@ namespace A {
 
 		private static string config_folder_path = "";
 
+		public static List<EmailSourceBase> U => email_sources;
+		public static List<EmailParser.Logic.EmailParsers.EmailParser> W => email_parsers;
+		public static List<AutomatedProcessBase> Y => automated_processes;
+		public static bool B { get => check_email_sources_automatically; set => check_email_sources_automatically = value; }
+		public static bool S { get => close_automatically_when_finished; set => close_automatically_when_finished = value; }
+		public static int D { get => check_email_sources_automatically_seconds_period; set => check_email_sources_automatically_seconds_period = value; }
+		public static bool J { get => log_progress_output_to_text_file; set => log_progress_output_to_text_file = value; }
+		public static string E { get => log_file_path; set => log_file_path = value; }
+		public static int T { get => limit_log_file_size_to_MB; set => limit_log_file_size_to_MB = value; }
+		public static bool V { get => manually_set_process_priority; set => manually_set_process_priority = value; }
+		public static int C { get => process_priority; set => process_priority = value; }
+		public static string L(string folder_path, bool replace_existing = false, string custom_folder_path = null) => LoadConfig(folder_path, replace_existing, custom_folder_path);
+		public static string Z() => GetConfigFolder();
+		public static string YW(string zipPath, bool replace_existing = false) => ImportConfigFromZip(zipPath, replace_existing);
+		public static int SW(List<int> reserved_ids = null) => GetNewId(reserved_ids);
+		public static bool VW(EmailFilter filter) => CheckFilter(filter);
+		public static void FW() => RemoveBrokenReferences();
+		// The names the main window (EvneFen.NW) calls the store by, as RuntimeConfiguration.
+		public static List<EmailSourceBase> m_email_source_list => email_sources;
+		public static int m_timer_seconds_int { get => check_email_sources_automatically_seconds_period; set => check_email_sources_automatically_seconds_period = value; }
+		public static bool m_do_keep_itself_running_bool => check_email_sources_automatically;
+		public static bool m_do_run_until_done_bool => close_automatically_when_finished;
+		public static string settings_path() => GetConfigFolder();
+		public static string load_program_settings(string folder_path, bool replace_existing = false, string custom_folder_path = null) => LoadConfig(folder_path, replace_existing, custom_folder_path);
+		public static void save_program_settings(string folder_path, string notes = "") => SaveConfig(folder_path, notes);
+		public static string load_one_sample_settings_file(string zipPath, bool replace_existing = false) => ImportConfigFromZip(zipPath, replace_existing);
+
 		public static string GetConfigFolder() {
 			return config_folder_path;
 		}
@@ -156,8 +183,8 @@ namespace A {
 				SerializableState loaded_state = new XmlSerializer(typeof(SerializableState)).Deserialize(new StringReader(xml)) as SerializableState;
 
 				// Only a replace takes the scalar settings from the file. A merge keeps the
-				// current ones, because state starts with default values and is then overwritten
-				// only here.
+				// current ones: state holds default values for them, and they are copied back
+				// below only on a replace.
 				if (replace_existing) {
 					foreach (EmailSourceBase source in email_sources) {
 						// Each existing source is handed E() before it is dropped in favour of the
@@ -188,6 +215,7 @@ namespace A {
 				email_parsers = state.email_parsers;
 				automated_processes = state.automated_processes;
 
+				if (replace_existing) {
 				check_email_sources_automatically = state.check_email_sources_automatically;
 				close_automatically_when_finished = state.close_automatically_when_finished;
 				check_email_sources_automatically_seconds_period = state.check_email_sources_automatically_seconds_period;
@@ -196,6 +224,7 @@ namespace A {
 				limit_log_file_size_to_MB = state.limit_log_file_size_to_MB;
 				manually_set_process_priority = state.manually_set_process_priority;
 				process_priority = state.process_priority;
+				}
 
 				foreach (EmailParser.Logic.EmailParsers.EmailParser parser in email_parsers) {
 					foreach (FieldBase field in parser.fields) {

@@ -24,6 +24,7 @@ namespace EmailParser
         string _body_html;
         string _events;
         EmailParser.Logic.EmailSources.EmailSourceBase source;
+        byte[] _external_raw;
 
         public System.Collections.Specialized.NameValueCollection extra_items = new System.Collections.Specialized.NameValueCollection();
 
@@ -231,8 +232,6 @@ namespace EmailParser
                         cmd.Parameters.Add("@value", extra_items[index]);
                         cmd.Parameters.Add("@uid", Uid);
 
-                        cmd.Parameters.Add("@UID", extra_items.GetKey(index) + Uid);
-
                         cmd.ExecuteNonQuery();
                     }
 
@@ -256,9 +255,10 @@ namespace EmailParser
         // for external data
         public EmailData(byte[] bytes)
         {
-            // With a null source, raw is rebuilt from the fields, and extract_data and
+            // With a null source, raw gives these bytes back, and extract_data and
             // check_delete_physical do nothing.
             this.source = null;
+            this._external_raw = bytes;
             var msg = new MailBee.Mime.MailMessage();
             msg.LoadMessage(bytes);
 
@@ -556,7 +556,7 @@ namespace EmailParser
         byte[] _getRaw()
         {
             // With a source, the message comes from the per-source .eml file named by uid. Without
-            // a source, it is rebuilt from the in-memory fields.
+            // a source, it is the external bytes, else rebuilt from the in-memory fields.
             if (this.source != null)
             {
                 System.IO.FileStream file = null;
@@ -592,6 +592,8 @@ namespace EmailParser
                         file.Close();
                 }
             }
+            else if (this._external_raw != null)
+                return this._external_raw;
             else
             {
                 var m = new MailBee.Mime.MailMessage();
@@ -706,8 +708,6 @@ namespace EmailParser
                             cmd.Parameters.Add("@value", extra_items[index]);
                             cmd.Parameters.Add("@uid", Uid);
 
-                            cmd.Parameters.Add("@UID", extra_items.GetKey(index) + Uid);
-
                             cmd.ExecuteNonQuery();
                         }
 
@@ -764,6 +764,27 @@ namespace EmailParser
                     System.IO.File.Delete(file);
             }
         }
+
+        // other names callers use for the members above
+        public EmailData(EmailParser.Logic.EmailSources.EmailSourceBase source, MailBee.Mime.MailMessage msg, string data_uid, bool init_process_status, string from_name, string events) : this(source, msg, data_uid, init_process_status, 0, events) { }
+        public System.Collections.Specialized.NameValueCollection Z => extra_items;
+        public System.Collections.Specialized.NameValueCollection fields => extra_items;
+        public System.Collections.Specialized.NameValueCollection Fields { get => extra_items; set => extra_items = value; }
+        public System.Collections.Specialized.NameValueCollection flexi_fields => extra_items;
+        public System.Collections.Specialized.NameValueCollection ExtractedMailData => extra_items;
+        public System.Collections.Specialized.NameValueCollection extracted_fields => extra_items;
+        public System.Collections.Specialized.NameValueCollection extractedFields => extra_items;
+        public bool YW() => extract_data();
+        public bool Save() => extract_data();
+        public bool export_to_xml() => extract_data();
+        public bool NewEmailArrived() => extract_data();
+        public bool AddItselfToTableIfItDoesNotExistAlready() => extract_data();
+        public void SaveCollection(System.Collections.Specialized.NameValueCollection field_set) { extra_items = field_set; extract_data(); }
+        public byte[] raw_data => raw;
+        public byte[] raw_message => raw;
+        public byte[] FileContents => raw;
+        public byte[] message_xml => raw_xml;
+        public MailBee.Mime.MailMessage message { get { var m = new MailBee.Mime.MailMessage(); m.LoadMessage(raw); return m; } }
     }
 
 

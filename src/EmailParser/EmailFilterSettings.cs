@@ -6,7 +6,7 @@ using System.Xml;
 namespace EmailParser
 {
     [SettingsSerializeAs(SettingsSerializeAs.Xml)]
-    public class EmailFilterSettings
+    public class EmailWhereCondition
     {
         public enum WhereCondition
         {
@@ -50,16 +50,29 @@ namespace EmailParser
         public int PageSize = 0;
         public int TotalCount;
 
-        public EmailFilterSettings()
+        public EmailWhereCondition()
         {
         }
+
+        // The names the store's search (EmailSourceBase.SearchEmails) reads. The search applies the
+        // last enabled sort of condition, period, email, so email takes the primary sort order.
+        public bool time_period_enabled => PeriodEnabled;
+        public TimePeriod time_period => Period;
+        public DateTime time_period_from => StartDate;
+        public DateTime time_period_to => EndDate;
+        public bool wherecondition_enabled => ConditionEnabled;
+        public WhereCondition wherecondition => Condition;
+        public string wherecondition_value => ConditionText;
+        public SortOrder wherecondition_sortby_is_enabled => TertiarySortOrder;
+        public SortOrder timeperiod_sortby_is_enabled => SecondarySortOrder;
+        public SortOrder email_sortby_is_enabled => PrimarySortOrder;
 
         /// <summary>
         /// Filters match only if account, effective period, effective condition, both dates,
         /// condition text and all three sort orders are equal. PageNumber, PageSize and TotalCount
         /// are ignored, so paging alone never makes filters differ.
         /// </summary>
-        public bool IsSameFilter(EmailFilterSettings other)
+        public bool IsSameFilter(EmailWhereCondition other)
         {
             if (other == null)
                 return false;

@@ -163,8 +163,23 @@ namespace EmailParser.Logic.AutomatedProcesses {
         /// </summary>
         /// <param name="email">The email message that came as input for the current action.</param>
         /// <returns>True if the action ran successfully, otherwise false.</returns>
-        public abstract bool run(Email email);
-        public abstract List<string> get_list_of_available_variables();
+        public virtual bool run(Email email) => ExecuteProcess(email);
+        public virtual List<string> get_list_of_available_variables() => get_available_actions_list();
+        // The same pair under the names the other process classes override; each class overrides one name.
+        public virtual bool ExecuteProcess(ProcessContext context) => Execute(context);
+        public virtual List<string> get_available_actions_list() => GetRequiredFieldNames();
+        public virtual bool Execute(ParsingEnvironment parsingEnvironment) => Run(parsingEnvironment);
+        public virtual List<string> GetRequiredFieldNames() => GetListOfFieldsCreated();
+        public virtual bool Run(XmlFileData output_email) => throw new NotImplementedException();
+        public virtual List<string> GetListOfFieldsCreated() => new List<string>();
+        // Short names the engine (OB), the configuration (VS) and the script interface call.
+        public bool B(Email input_email, NameValueCollection parameters, bool run_child_actions) => run(input_email, parameters, run_child_actions);
+        public bool Run(Email input_email, NameValueCollection parameters, bool run_child_actions) => run(input_email, parameters, run_child_actions);
+        public List<string> W() => get_list_of_available_variables();
+        protected string ReplaceFieldTags(string s, NameValueCollection fields) => replace_variables_in_string(s, fields);
+        protected string ReplaceFields(string s, NameValueCollection fields) => replace_variables_in_string(s, fields);
+        protected string Replace(string s, NameValueCollection fields) => replace_variables_in_string(s, fields);
+        protected void ProcessTransformation(bool last_run_was_successfull) => run_child_processes(last_run_was_successfull);
 
         protected string replace_variables_in_string(string s, NameValueCollection email) {
             List<string> key = new List<string>();
@@ -597,10 +612,29 @@ namespace EmailParser.Logic.AutomatedProcesses {
 
     [Serializable]
     public class AutomatedProcessExcelDelete : AutomatedProcessBase {
+        public string excel_file_path;
+        public string excel_sheet_name;
+        /// <summary>
+        /// The row whose first column holds this text is deleted; may hold field placeholders.
+        /// </summary>
+        public string key;
         public AutomatedProcessExcelDelete() {
         }
 
         public override bool run(Email email) {
+            string excel_file_path_parsed = replace_variables_in_string(excel_file_path, email.fields);
+            string key_parsed = replace_variables_in_string(key, email.fields);
+            ExcelWorksheet Worksheet;
+            using (ExcelPackage Excel = AutomatedProcessExcelFind.open_worksheet(excel_file_path_parsed, replace_variables_in_string(excel_sheet_name, email.fields), out Worksheet)) {
+                int row = AutomatedProcessExcelUpdate.find_key_row(Worksheet, key_parsed);
+                if (row == 0) {
+                    AppForm.current_logic.WriteToLog("No row has the key \"" + key_parsed + "\" in its first column.", AppForm.Logic.MessageType.general);
+                    return false;
+                }
+                Worksheet.DeleteRow(row);
+                Excel.Save();
+                AppForm.current_logic.WriteToLog("Deleted row " + row + " of " + excel_file_path_parsed, AppForm.Logic.MessageType.general);
+            }
             return true;
         }
         public override List<string> get_list_of_available_variables() {
@@ -609,24 +643,123 @@ namespace EmailParser.Logic.AutomatedProcesses {
     }
     [Serializable]
     public class AutomatedProcessExcelFind : AutomatedProcessBase {
+        public string excel_file_path;
+        public string excel_sheet_name;
+        /// <summary>
+        /// The condition rows of the settings panel; the enabled ones must all match.
+        /// </summary>
+        public List<Condition> conditions;
+        /// <summary>
+        /// The field that receives the number of the first matching row.
+        /// </summary>
+        public string target_field_name;
         public AutomatedProcessExcelFind() {
+            conditions = new List<Condition>();
         }
 
         public override bool run(Email email) {
-            return true;
+            string excel_file_path_parsed = replace_variables_in_string(excel_file_path, email.fields);
+            ExcelWorksheet Worksheet;
+            using (ExcelPackage Excel = open_worksheet(excel_file_path_parsed, replace_variables_in_string(excel_sheet_name, email.fields), out Worksheet)) {
+                for (int row = 1; Worksheet.Dimension != null && row <= Worksheet.Dimension.End.Row; row++) {
+                    if (conditions.All(c => !c.enabled || c.matches(Worksheet.Cells[row, c.column].Text, replace_variables_in_string(c.value, email.fields)))) {
+                        email.fields.Add(target_field_name, row.ToString());
+                        AppForm.current_logic.WriteToLog("Found row " + row + " in " + excel_file_path_parsed, AppForm.Logic.MessageType.general);
+                        return true;
+                    }
+                }
+            }
+            AppForm.current_logic.WriteToLog("No row matches the conditions in " + excel_file_path_parsed, AppForm.Logic.MessageType.general);
+            return false;
         }
         public override List<string> get_list_of_available_variables() {
-            return new List<string>();
+            List<string> result = new List<string>();
+            result.Add(target_field_name);
+            return result;
+        }
+
+        internal static ExcelPackage open_worksheet(string path, string sheet_name, out ExcelWorksheet worksheet) {
+            if (!File.Exists(path)) {
+                throw new Exception("The Excel file " + path + " does not exist.");
+            }
+            ExcelPackage package = new ExcelPackage(new FileInfo(path));
+            worksheet = package.Workbook.Worksheets[sheet_name];
+            if (worksheet == null) {
+                package.Dispose();
+                throw new Exception("The sheet " + sheet_name + " does not exist in " + path);
+            }
+            return package;
+        }
+
+        [Serializable]
+        public class Condition {
+            public bool enabled;
+            /// <summary>
+            /// Columns count from 1.
+            /// </summary>
+            public int column = 1;
+            public AutomatedProcessBifurcator.BifurcatorCondition condition;
+            public string value = "";
+
+            public bool matches(string cell, string value_parsed) {
+                float f1, f2;
+                float.TryParse(cell, out f1);
+                float.TryParse(value_parsed, out f2);
+                switch (condition) {
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsEqual: return cell == value_parsed;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsDifferent: return cell != value_parsed;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsGreaterThan: return f1 > f2;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsLessThan: return f1 < f2;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsGreaterOrEqualThan: return f1 >= f2;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.IsLessOrEquealThan: return f1 <= f2;
+                    case AutomatedProcessBifurcator.BifurcatorCondition.ContainsCaseSensitive: return cell.Contains(value_parsed);
+                    case AutomatedProcessBifurcator.BifurcatorCondition.ContainsCaseInsensitive: return cell.ToLower().Contains(value_parsed.ToLower());
+                    default: return cell.Length > 0;
+                }
+            }
         }
     }
 
     [Serializable]
     public class AutomatedProcessExcelUpdate : AutomatedProcessBase {
+        public string excel_file_path;
+        public string excel_sheet_name;
+        /// <summary>
+        /// The row whose first column holds this text is updated; may hold field placeholders.
+        /// </summary>
+        public string key;
+        /// <summary>
+        /// Columns count from 1.
+        /// </summary>
+        public int column = 1;
+        public string value;
         public AutomatedProcessExcelUpdate() {
         }
 
         public override bool run(Email email) {
+            string excel_file_path_parsed = replace_variables_in_string(excel_file_path, email.fields);
+            string key_parsed = replace_variables_in_string(key, email.fields);
+            ExcelWorksheet Worksheet;
+            using (ExcelPackage Excel = AutomatedProcessExcelFind.open_worksheet(excel_file_path_parsed, replace_variables_in_string(excel_sheet_name, email.fields), out Worksheet)) {
+                int row = find_key_row(Worksheet, key_parsed);
+                if (row == 0) {
+                    AppForm.current_logic.WriteToLog("No row has the key \"" + key_parsed + "\" in its first column.", AppForm.Logic.MessageType.general);
+                    return false;
+                }
+                Worksheet.Cells[row, column].Value = replace_variables_in_string(value, email.fields);
+                Excel.Save();
+                AppForm.current_logic.WriteToLog("Updated column " + column + " of row " + row + " in " + excel_file_path_parsed, AppForm.Logic.MessageType.general);
+            }
             return true;
+        }
+
+        internal static int find_key_row(ExcelWorksheet worksheet, string key) {
+            for (int row = 1; worksheet.Dimension != null && row <= worksheet.Dimension.End.Row; row++) {
+                if (worksheet.Cells[row, 1].Text == key) {
+                    return row;
+                }
+            }
+            return 0;
         }
         public override List<string> get_list_of_available_variables() {
             return new List<string>();

@@ -41,8 +41,11 @@ namespace EmailParser.Logic.AutomatedProcesses
 			do
 			{
 				// Console log to Email Parser console
-				Tools.Log(myStreamReader.ReadLine(), Tools.MessageType.general, null, null);
-				Tools.Log(myStreamErrorReader.ReadLine(), Tools.MessageType.general, null, null);
+				// ReadLine gives null at the end of a stream, and a null line cannot be logged.
+				string output_line = myStreamReader.ReadLine();
+				if (output_line != null) Tools.Log(output_line, Tools.MessageType.general, null, null);
+				string error_line = myStreamErrorReader.ReadLine();
+				if (error_line != null) Tools.Log(error_line, Tools.MessageType.general, null, null);
 
 				// Just wait 200 ms...
 				currentProcess.WaitForExit(200);

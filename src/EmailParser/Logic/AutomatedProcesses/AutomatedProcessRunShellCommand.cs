@@ -29,6 +29,12 @@ namespace EmailParser.Logic.AutomatedProcesses
             Process p = new Process();
             p.StartInfo.FileName = "cmd.exe";
             p.StartInfo.Arguments = "/C " + command;
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // No cmd.exe here: the system shell runs the command.
+                p.StartInfo.FileName = "/bin/sh";
+                p.StartInfo.Arguments = "-c \"" + command.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+            }
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.RedirectStandardOutput = true;
             p.StartInfo.RedirectStandardError = true;

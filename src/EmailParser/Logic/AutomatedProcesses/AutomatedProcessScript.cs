@@ -198,7 +198,8 @@ namespace EmailParser.Logic.AutomatedProcesses
             parameters.ReferencedAssemblies.Add(typeof(System.Windows.Forms.Form).Assembly.GetName().Name + ".dll");
             parameters.ReferencedAssemblies.Add(typeof(System.Drawing.Icon).Assembly.GetName().Name + ".dll");
             parameters.ReferencedAssemblies.Add(typeof(System.Xml.XmlDocument).Assembly.GetName().Name + ".dll");
-            parameters.ReferencedAssemblies.Add(typeof(MailBee.Global).Assembly.GetName().Name + ".dll");
+            // The MailBee stand-in is compiled into the program itself, so it is referenced by its path.
+            parameters.ReferencedAssemblies.Add(typeof(MailBee.Global).Assembly.Location);
             parameters.ReferencedAssemblies.Add(typeof(System.Data.CommandType).Assembly.GetName().Name + ".dll");
             parameters.ReferencedAssemblies.Add(typeof(MySql.Data.MySqlClient.MySqlConnection).Assembly.GetName().Name + ".dll");
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.Collections.Specialized;
-using SerializeObjToFile;
 using EmailParser;
 
 namespace EmailParser.Logic.AutomatedProcesses

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.IO;
-using SerializeObjToFile;
 using EmailParser;
 using System.Text;
 using System.Xml.Serialization;

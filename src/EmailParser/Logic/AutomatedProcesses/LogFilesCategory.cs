@@ -68,6 +68,12 @@ namespace EmailParser.Logic.AutomatedProcesses
                 return _critical;
             }
         }
+        internal string U { get { return Name; } set { Name = value; } }
+        internal string B => MessageFormat;
+        internal DateTime J => StartDateTime;
+        internal DateTime Y { get { return FinishTime; } set { FinishTime = value; } }
+        internal System.Collections.IDictionary V => Critical;
+        internal bool C => NeedExactMerge;
         /// <summary>
         /// determines that we need an accurate merge because some of the messages are flagged as critical
         /// </summary>

@@ -71,6 +71,7 @@ namespace EmailParser.Logic.EmailParsers
 
 			return source_email;
 		}
+		public EmailContainer W() => GetEmailFromParentSource();
 
 		/// <summary>
 		/// Fills every field from the email's extracted data or from another field, copies the
@@ -113,7 +114,7 @@ namespace EmailParser.Logic.EmailParsers
 							var source_field_processing_result = m_field.ApplyField(input_email.ExtractedMailData.GetValues(m_field.get_field_from)[0]);
 							m_field.field_values = source_field_processing_result.values;
 							m_field.isProcessed = true;
-							if (source_field_processing_result.result_type == FieldBase.FieldResult.ResultType.Error)
+							if (source_field_processing_result.result_type == FieldResult.ResultType.Error)
 							{
 								Logging.Log("Field error: " + m_field.field_name, Logging.MessageType.error);
 								string[] errors = source_field_processing_result.error.Split(Environment.NewLine.ToCharArray());
@@ -163,6 +164,7 @@ namespace EmailParser.Logic.EmailParsers
 			}
 			output_email.NewEmailArrived();
 		}
+		public void Y(EmailContainer input_email) => Apply(input_email);
 
 		private NameValueCollection CreateExtractedFieldsTable(List<FieldBase> fields)
 		{

@@ -22,10 +22,26 @@ namespace EmailParser.Logic.EmailParsers
 		public string field_name { get; set; } = "";
 		[XmlIgnore]
 		public List<string> field_values = new List<string>();
-		public string get_field_from { get; set; } = "";
+		public string get_field_from { get { return field_from; } set { field_from = value; } }
+		[XmlIgnore]
+		public string field_from = "";
+
+		// The standard keys of an e-mail's field collection, as the field editor offers them.
+		// Reference, ReceivedDate, ReceivedTime and OriginalSender match no key by meaning; they
+		// take the remaining keys in order.
+		public static readonly string Body_FieldName = CaseControl1Ext.Cleaned_Body;
+		public static readonly string Receiver_FieldName = CaseControl1Ext.ToAddress;
+		public static readonly string Reference_FieldName = CaseControl1Ext.Cleaned_BodySimpleText;
+		public static readonly string ReceivedDate_FieldName = CaseControl1Ext.CC;
+		public static readonly string ReceivedTime_FieldName = CaseControl1Ext.BCC;
+		public static readonly string ReceivedDateTime_FieldName = CaseControl1Ext.Timestamp_Received;
+		public static readonly string OriginalSender_FieldName = CaseControl1Ext.Timestamp_Sent;
+		public static readonly string Subject_FieldName = CaseControl1Ext.FullSenderName;
+		public static readonly string Sender_FieldName = CaseControl1Ext.FromAddress;
 
         public abstract FieldResult ApplyField(string text);
         public abstract string get_field_description_name();
+		public ParseResult Parse(string text) => ApplyField(text);
 
 	    public string test_input_text { get; set; } = "";
 		[XmlIgnore]
@@ -40,7 +56,7 @@ namespace EmailParser.Logic.EmailParsers
 			get { return get_field_description_name(); }
 		}
 
-		public class FieldResult
+		public class ParseResult
 		{
 			public enum ResultType
 			{
@@ -53,8 +69,12 @@ namespace EmailParser.Logic.EmailParsers
 			public ResultType result_type;
 			public List<string> values = new List<string>();
 			public string error;
+			public ResultType result { get { return result_type; } set { result_type = value; } }
+			public List<string> strings_extracted { get { return values; } set { values = value; } }
+			public List<string> results { get { return values; } }
+			public string error_message { get { return error; } set { error = value; } }
 
-			public FieldResult()
+			public ParseResult()
 			{
 				values = new List<string>();
 				error = "";

@@ -29,7 +29,7 @@ namespace EmailParser.Logic.EmailParsers
         #region Functions
 
         #region Public
-        public override ParseResult ParseField(string email_body)
+        public override ParseResult ApplyField(string email_body)
         {
             ParseResult result = new ParseResult();
             try
@@ -69,7 +69,7 @@ namespace EmailParser.Logic.EmailParsers
         #endregion
 
         #region Public overriden
-        public override string user_friendly_type()
+        public override string get_field_description_name()
         {
             return EncodedStrings.Get(101104);
         }

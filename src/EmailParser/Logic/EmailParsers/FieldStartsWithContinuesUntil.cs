@@ -43,7 +43,7 @@ namespace EmailParser.Logic.EmailParsers
         #endregion
         #region Functions
         #region Public overrides
-        public override ParseResult ParseField(string email_body)
+        public override ParseResult ApplyField(string email_body)
         {
             ParseResult result = new ParseResult();
             try
@@ -342,7 +342,7 @@ namespace EmailParser.Logic.EmailParsers
 
 
         }
-        public override string user_friendly_type()
+        public override string get_field_description_name()
         {
             string str;
             if (this.get_field_from == EncodedStrings.Get(2206) || this.get_field_from == EncodedStrings.Get(1666))

@@ -21,7 +21,7 @@ namespace EmailParser.Logic.EmailParsers
 
         #region Functions
         #region Public Overrides
-        public override ParseResult ParseField(string email_body)
+        public override ParseResult ApplyField(string email_body)
         {
             ParseResult result = new ParseResult();
             try
@@ -98,7 +98,7 @@ namespace EmailParser.Logic.EmailParsers
             }
             return my_list;
         }
-        public override string user_friendly_type()
+        public override string get_field_description_name()
         {
             string str;
             if (this.expression.Trim().Length == 0)

@@ -39,6 +39,36 @@ namespace EmailParser.Logic.EmailParsers
 			return sw.ToString();
 		}
 
+		/// <summary>
+		/// Writes the text of a node and its children; scripts, styles and comments are skipped,
+		/// paragraphs and line breaks start a new line.
+		/// </summary>
+		public void ConvertTo(HtmlNode node, TextWriter outText)
+		{
+			switch (node.NodeType)
+			{
+				case HtmlNodeType.Document:
+					ConvertContentTo(node, outText);
+					break;
+				case HtmlNodeType.Text:
+					string parent_name = node.ParentNode.Name;
+					if (parent_name == "script" || parent_name == "style")
+						break;
+					string html = ((HtmlTextNode)node).Text;
+					if (HtmlNode.IsOverlappedClosingElement(html))
+						break;
+					if (html.Trim().Length > 0)
+						outText.Write(HtmlEntity.DeEntitize(html));
+					break;
+				case HtmlNodeType.Element:
+					if (node.Name == "p" || node.Name == "br")
+						outText.Write("\r\n");
+					if (node.HasChildNodes)
+						ConvertContentTo(node, outText);
+					break;
+			}
+		}
+
 		private void ConvertContentTo(HtmlNode node, TextWriter outText)
 		{
 			foreach (HtmlNode subnode in node.ChildNodes)

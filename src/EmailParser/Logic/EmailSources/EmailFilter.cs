@@ -198,6 +198,10 @@ namespace EmailParser.Logic.EmailSources
             return this.name;
         }
 
+        // The names the engine (OB) and the source editor (RY) call.
+        public void U() => Execute();
+        public string W() => FilterToString();
+
         public string FilterToString()
         {
             // Additional filters only count as a condition when the option is on and the list is

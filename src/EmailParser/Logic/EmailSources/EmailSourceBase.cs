@@ -243,11 +243,14 @@ namespace EmailParser.Logic.EmailSources
         public abstract void FinishFetcher();
 
         /// <summary>
-        /// Store Email
+        /// Sets the email's read flag on the server, where the source has one.
         /// </summary>
-        public abstract void StoreEmail(EmailMessage email_source);
+        public abstract void Requeue(EmailMessage email_source);
 
-        public abstract void ResetStaleItems();
+        public void ResetStaleItems() => ResetIsProcessedStatuses();
+
+        public abstract void ProcessEmails();
+        public abstract void TestConnection();
 
         /// <summary>
         /// Order of the table names is what callers see. Derived sources can extend the list.
@@ -751,5 +754,17 @@ namespace EmailParser.Logic.EmailSources
             return list;
         }
 
+        // The names the engine (OB, VS), EmailData, the processes and the sources call.
+        public void D() => ProcessEmails();
+        public void V() => LimitNumberOfEmailsInDb();
+        public List<String> N() => new List<String>(GetUnprocessedUids());
+        public EmailMessage L(String uid) => GetEmailFromDb(uid);
+        public virtual SqlCeConnection J() => GetDbConnection();
+        public List<String> T() => GetDbTables();
+        public void E() => FinishFetcher();
+        public void delete_emails(EmailMessage email) => SetIsProcessed(new List<String> { email.Uid });
+        protected String[] get_all_mail_source_messages_uids() => SearchEmails(new EmailWhereCondition(), new DoWorkEventArgs(null), new BackgroundWorker()).ToArray();
+        protected String[] GetProcessedUIDs() => get_all_mail_source_messages_uids();
+        protected void ProcessAttachments(EmailMessage email_source, MailMessage mail_message) => AddAttachmentContentToBody(email_source, mail_message);
     }
 }

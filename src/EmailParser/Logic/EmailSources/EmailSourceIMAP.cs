@@ -143,7 +143,7 @@ namespace EmailParser.Logic.EmailSources
                     foreach (string uid in remaining_message_uids)
                     {
                         logTB.debug("Downloading email " + i++ + " of " + remaining_message_uids.Count);
-                        MailMessage mm = imap_interface.DownloadMessageHeader(long.Parse(uid), true);
+                        MailMessage mm = imap_interface.DownloadEntireMessage(long.Parse(uid), true);
                         if (mm != null)
                         {
                             SendToMailSource sm = new SendToMailSource(this, mm, mm.Uid.ToString(), add_attachment_content_to_body);
@@ -265,5 +265,8 @@ namespace EmailParser.Logic.EmailSources
             }
             logTB.debug("");
         }
+
+        public override void FinishFetcher() { if (imap_interface.IsConnected) imap_interface.Disconnect(); }
+        public List<String> GetServerMailboxStructure() => get_imap_folders();
      }
 }

@@ -201,6 +201,9 @@ namespace EmailParser.Logic.EmailSources
             logTB.debug("Set email as read -- N/A");
         }
 
+        public override void FinishFetcher() { if (pst_reader != null) pst_reader.Close(); }
+        public List<HS<String, int>> GetSubFolders() => get_predefined_folders();
+
         public class HS<T0, T1>
         {
             private T0 first;

@@ -39,7 +39,7 @@ namespace EmailParser.Logic.EmailSources
 		/// not yet processed, newest first. On any failure the connection is closed and the
 		/// exception is rethrown.
 		/// </summary>
-		public override void Download()
+		public override void ProcessEmails()
 		{
 			try
 			{
@@ -118,9 +118,8 @@ namespace EmailParser.Logic.EmailSources
 						if ((msg_index != -1) && (msg_index != 0))
 						{
 							Logging.Log("Downloading " + n_email++ + "/" + emails_to_process.Count());
-							// Only headers are fetched, so the message body and attachments are
-							// whatever the header download includes.
-							MailMessage msg = pop_interface.DownloadMessageHeader(msg_index);
+							// The whole message is fetched, so body and attachments are there.
+							MailMessage msg = pop_interface.DownloadEntireMessage(msg_index);
 							if (msg != null)
 							{
 								EmailContainer output_email = new EmailContainer(this, msg, msg.UidOnServer.ToString(), add_attachment_content_to_body, msg.From.DisplayName, "");
@@ -148,7 +147,7 @@ namespace EmailParser.Logic.EmailSources
 		/// <summary>
 		/// Quick check for test.
 		/// </summary>
-		public override void QuickCheck()
+		public override void TestConnection()
 		{
 			try
 			{
@@ -192,7 +191,7 @@ namespace EmailParser.Logic.EmailSources
 		/// POP3 has no server-side read flag of its own; this reconnects if needed, looks the
 		/// message up by UID and asks the library to mark it.
 		/// </summary>
-		public override void MarkEmailAsRead(EmailContainer email_con)
+		public override void Requeue(EmailContainer email_con)
 		{
 			Logging.Log("Trying to set the email read flag...");
 			pop_interface.InboxPreloadOptions = Pop3InboxPreloadOptions.Uidl;
@@ -227,5 +226,7 @@ namespace EmailParser.Logic.EmailSources
 			// The session is closed after each mark, so the next call reconnects.
 			bool result3 = pop_interface.Disconnect();
 		}
+
+		public override void FinishFetcher() { if (pop_interface.IsConnected) pop_interface.Disconnect(); }
 	}
 }

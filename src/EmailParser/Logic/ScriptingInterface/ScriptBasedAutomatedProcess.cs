@@ -17,7 +17,7 @@ namespace EmailParser.Logic.ScriptingInterface
         /// </summary>
         public bool CallAction(string action_name, MailMessage msg, NameValueCollection field_set)
         {
-            AutomatedProcessBase process = Program.automated_processes.Find(delegate(AutomatedProcessBase a) { return a.name == action_name; });
+            AutomatedProcessBase process = VS.automated_processes.Find(delegate(AutomatedProcessBase a) { return a.name == action_name; });
 
             if (process == null)
             {

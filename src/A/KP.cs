@@ -1,0 +1,38 @@
+using System.IO;
+
+namespace A
+{
+    /// <summary>
+    /// The stream usage data (OP) is written to and read from; every call goes on to the stream it
+    /// wraps, and closing it closes that stream.
+    /// </summary>
+    internal class KP : Stream
+    {
+        private readonly Stream inner;
+
+        internal KP(Stream inner)
+        {
+            this.inner = inner;
+        }
+
+        public override bool CanRead { get { return inner.CanRead; } }
+        public override bool CanSeek { get { return inner.CanSeek; } }
+        public override bool CanWrite { get { return inner.CanWrite; } }
+        public override long Length { get { return inner.Length; } }
+        public override long Position { get { return inner.Position; } set { inner.Position = value; } }
+        public override void Flush() { inner.Flush(); }
+        public override int Read(byte[] buffer, int offset, int count) { return inner.Read(buffer, offset, count); }
+        public override long Seek(long offset, SeekOrigin origin) { return inner.Seek(offset, origin); }
+        public override void SetLength(long value) { inner.SetLength(value); }
+        public override void Write(byte[] buffer, int offset, int count) { inner.Write(buffer, offset, count); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                inner.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
