@@ -24,7 +24,7 @@ namespace EmailParser.Logic.EmailSources
             }
         }
 
-        internal static string convert2txt_pdf_oxy(string path) => Helpers.PDFConverter.Convert(File.ReadAllBytes(path));
+        internal static string convert2txt_pdf_oxy(string path) => global::Helpers.PDFConverter.Convert(File.ReadAllBytes(path));
     }
 }
 
