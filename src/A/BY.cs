@@ -8,6 +8,8 @@ namespace A
     using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
+    using B = EmailParser.EditSignatureDialog;
+    using L = EmailParser.TextInputForm;
 
     /// <summary>Summary description for SettingsForm.</summary>
     public class BY : Form

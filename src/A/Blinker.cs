@@ -68,6 +68,7 @@ namespace A
             return blinker;
         }
         public static Blinker Show(Control target, int blinkCount, int blinkInterval, Color blinkColor, string blinkText) => Blink(target, blinkCount, blinkInterval, blinkColor, blinkText);
+        public static Blinker FlashControl(Control target, int blinkCount, int blinkInterval, Color blinkColor, string blinkText) => Blink(target, blinkCount, blinkInterval, blinkColor, blinkText);
 
         /// <summary>
         /// Method to call for forcing the blink

@@ -164,4 +164,60 @@ namespace A
         }
         #endregion
     }
+
+    /// <summary>
+    /// RSA core of Cryptography: a block is raised to the key's exponent (VP.Y) modulo its modulus
+    /// (VP.W). Encryption takes one byte less than the modulus length and pads its output to the
+    /// full length; decryption the other way round.
+    /// </summary>
+    internal class HP
+    {
+        private VP key;
+        private bool forEncryption;
+
+        internal void B(bool forEncryption, PP key)
+        {
+            this.forEncryption = forEncryption;
+            this.key = (VP)key;
+        }
+
+        internal int S()
+        {
+            int size = (this.key.W.HW + 7) / 8;
+            return this.forEncryption ? size - 1 : size;
+        }
+
+        internal int D()
+        {
+            int size = (this.key.W.HW + 7) / 8;
+            return this.forEncryption ? size : size - 1;
+        }
+
+        internal ED J(byte[] input, int offset, int length)
+        {
+            byte[] block = new byte[length];
+            Array.Copy(input, offset, block, 0, length);
+            ED value = new ED(1, block);
+            if (value.RW(this.key.W) >= 0)
+                throw new ArgumentException("The block is too large for the key.");
+            return value;
+        }
+
+        internal ED T(ED input)
+        {
+            return input.ModPow(this.key.Y, this.key.W);
+        }
+
+        internal byte[] E(ED result)
+        {
+            byte[] output = result.DK();
+            if (this.forEncryption && output.Length < D())
+            {
+                byte[] padded = new byte[D()];
+                output.CopyTo(padded, padded.Length - output.Length);
+                output = padded;
+            }
+            return output;
+        }
+    }
 }

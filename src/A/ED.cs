@@ -136,6 +136,11 @@ namespace A
             return new ED(x0.Sign < 0 ? x0 + m.value : x0);
         }
 
+        internal ED ModPow(ED exponent, ED modulus)
+        {
+            return new ED(BigInteger.ModPow(value, exponent.value, modulus.value));
+        }
+
         internal bool AW(int certainty)
         {
             return IsProbablePrime(value, certainty);

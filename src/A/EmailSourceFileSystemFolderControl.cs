@@ -55,6 +55,13 @@ namespace A
             return list;
         }
 
+        // The names the source editor (RY) calls.
+        public void C(EmailParser.Logic.EmailSources.EmailSourceFileSystemFolder dir) => load_source(dir);
+        public EmailParser.Logic.EmailSources.EmailSourceBase M() => save_returning_new_source();
+        public List<Control> R() => get_invalid_controls();
+        public string[] Z() => get_connection_data();
+        public void N(string[] x) => set_connection_data(x);
+
         /// <summary>
         /// Get connection data records.
         /// </summary>

@@ -143,6 +143,13 @@ namespace A
             return list;
         }
 
+        // The names the source editor (RY) calls.
+        public void KW(EmailParser.Logic.EmailSources.EmailSourceIMAP g) => load_source(g);
+        public EmailParser.Logic.EmailSources.EmailSourceBase BW() => save_returning_new_source();
+        public List<Control> PW() => get_invalid_controls();
+        public string[] SW() => get_connection_data();
+        public void DW(string[] x) => set_connection_data(x);
+
         bool is_email_address_ok(string s)
         {
             // A loose check that needs only an '@' somewhere in the text; an empty address fails

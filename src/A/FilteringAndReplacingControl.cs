@@ -59,5 +59,9 @@ namespace A
             obj.convert_html_to_plain_text = this.checkBoxHtmlToText.Checked;
             return obj;
         }
+        // The field editor calls this control FieldFilteringAndReplacingControl and uses these names.
+        public void SetFromSettings(FieldFilteringAndReplacing settings) => LoadSettings(settings);
+        public FieldFilteringAndReplacing GetFromSettings() => GetSettings();
+        public bool ForceShowInputTextResults() { PerformLayout(); return Visible; }
     }
 }

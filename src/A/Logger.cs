@@ -328,6 +328,9 @@ namespace A
 		public static void SetStatusBarLabel(string msg, Logger.MessageType messageType = Logger.MessageType.general, NameValueCollection fields = null, XS EmailData = null) => Logger.Write(msg, messageType, fields, EmailData);
 		public static void SetWorkingEmailSourceId(int id) => Logger.V(id);
 		public static void SetAdditionalInfoOfMessages(int id) => Logger.V(id);
+		public delegate void def(string msg);
+		public static Logger.def RunTest { set => Logger.MessageCallback = new Logger.MessageHandler(value); }
+		public static StreamWriter Writer { get => Logger.LogWriter; set => Logger.LogWriter = value; }
 
 		private static void CopyTail(string source, int keepBytes, string destination)
 		{

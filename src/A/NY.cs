@@ -119,9 +119,9 @@ namespace A {
 
         private void btnOK_Click(object sender, EventArgs e) {
             if (this.treeView1.SelectedNode != null) {
-                // FullPath joins node texts, so it includes the "  (count)" suffix, not just the
-                // folder name.
-                this.SelectedNodeFullName = this.treeView1.SelectedNode.FullPath;
+                // The node's key is the bare folder name, the name the source matches folders by
+                // (its text adds the "  (count)" suffix).
+                this.SelectedNodeFullName = this.treeView1.SelectedNode.Name;
             }
 
             this.Close();
@@ -198,7 +198,9 @@ namespace A {
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer) (resources.GetObject("imageList1.ImageStream")));
+            // The image stream is not in the source, and this build embeds no image resources:
+            // the two images are blank placeholders.
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "imgFolder.ico");
             this.imageList1.Images.SetKeyName(1, "imgInbox.ico");

@@ -142,6 +142,13 @@ namespace A
             return a;
         }
 
+        // The names the source editor (RY) calls.
+        public void O(EmailParser.Logic.EmailSources.EmailSourcePOP source) => LoadSource(source);
+        public EmailParser.Logic.EmailSources.EmailSourceBase A() => GetSource();
+        public List<Control> YW() => GetInvalidControls();
+        public string[] UW() => GetFieldValues();
+        public void WW(string[] values) => SetFieldValues(values);
+
         private bool IsValidEmail(string email)
         {
             return OAW.W(email, VG.W(25368));

@@ -65,6 +65,7 @@ namespace A
     internal sealed class NV
     {
         protected internal static readonly NV U;
+        internal static void W(Control control, bool visible) => control.Visible = visible;
     }
 
     internal sealed class NX
@@ -90,6 +91,7 @@ namespace A
     internal sealed class MSW
     {
         internal static readonly MSW U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.Window;
     }
 
     internal sealed class MSY
@@ -115,6 +117,7 @@ namespace A
     internal sealed class MUY
     {
         protected internal static readonly MUY U;
+        internal static int W(CheckedListBox.ObjectCollection items, object item, bool isChecked) => items.Add(item, isChecked);
     }
 
     internal sealed class MV
@@ -348,11 +351,13 @@ namespace A
     internal sealed class NQ
     {
         internal static readonly NQ U;
+        internal static ColumnStyle W() => new ColumnStyle();
     }
 
     internal sealed class NQW
     {
         internal static readonly NQW U;
+        internal static void W(Form form, IButtonControl button) => form.AcceptButton = button;
     }
 
     internal sealed class NRW
@@ -393,6 +398,7 @@ namespace A
     internal sealed class NUY
     {
         protected internal static readonly NUY U;
+        internal static CheckedListBox.CheckedItemCollection W(CheckedListBox list) => list.CheckedItems;
     }
 
     internal sealed class NVW
@@ -448,6 +454,7 @@ namespace A
     internal sealed class OAW
     {
         internal static readonly OAW U;
+        internal static bool W(string input, string pattern) => System.Text.RegularExpressions.Regex.IsMatch(input, pattern);
     }
 
     internal sealed class OBW
@@ -562,6 +569,7 @@ namespace A
     internal sealed class OKW
     {
         internal static readonly OKW U;
+        internal static void W(Form form, FormClosingEventHandler handler) => form.FormClosing += handler;
     }
 
     internal sealed class OKY
@@ -682,6 +690,7 @@ namespace A
     internal sealed class OUY
     {
         internal static readonly OUY U;
+        internal static CheckedListBox W() => new CheckedListBox();
     }
 
     internal sealed class OV
@@ -955,6 +964,7 @@ namespace A
     internal sealed class PQ
     {
         protected internal static readonly PQ U;
+        internal static void W(LinkLabel label, LinkLabelLinkClickedEventHandler handler) => label.LinkClicked += handler;
     }
 
     internal sealed class PQW
@@ -1056,6 +1066,7 @@ namespace A
         protected internal static readonly PYW U;
 
         internal static readonly PYW W;
+        internal static void Y(Control control, bool enabled) => control.Enabled = enabled;
     }
 
     internal sealed class PYY
@@ -1243,6 +1254,7 @@ namespace A
     internal sealed class QM
     {
         internal static readonly QM U;
+        internal static System.Drawing.Color W() => System.Drawing.Color.Transparent;
     }
 
     internal sealed class QMW
@@ -1283,6 +1295,7 @@ namespace A
     internal sealed class QPW
     {
         internal static readonly QPW U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.Control;
     }
 
     internal sealed class QPY
@@ -1373,6 +1386,7 @@ namespace A
     internal sealed class QX
     {
         internal static readonly QX U;
+        internal static System.Diagnostics.Process W(string fileName) => System.Diagnostics.Process.Start(fileName);
     }
 
     internal sealed class QXW
@@ -1557,6 +1571,7 @@ namespace A
     internal sealed class RL
     {
         protected internal static readonly RL U;
+        internal static System.DateTime W(DateTimePicker picker) => picker.Value;
     }
 
     internal sealed class RLW
@@ -1634,6 +1649,7 @@ namespace A
     internal sealed class RQ
     {
         protected internal static readonly RQ U;
+        internal static void W(Panel panel, AutoSizeMode mode) => panel.AutoSizeMode = mode;
     }
 
     internal sealed class RQW
@@ -1755,6 +1771,7 @@ namespace A
     internal sealed class SA
     {
         protected internal static readonly SA U;
+        internal static void W(CheckBox checkBox, bool value) => checkBox.Checked = value;
     }
 
     internal sealed class SAW
@@ -1893,6 +1910,7 @@ namespace A
     internal sealed class SL
     {
         internal static readonly SL U;
+        internal static System.Drawing.Color W(int red, int green, int blue) => System.Drawing.Color.FromArgb(red, green, blue);
     }
 
     internal sealed class SLW
@@ -1908,6 +1926,7 @@ namespace A
     internal sealed class SM
     {
         protected internal static readonly SM U;
+        internal static void W(TextBoxBase textBox, bool readOnly) => textBox.ReadOnly = readOnly;
     }
 
     internal sealed class SMW
@@ -1958,6 +1977,7 @@ namespace A
     internal sealed class SQ
     {
         protected internal static readonly SQ U;
+        internal static void W(Control control, bool allowDrop) => control.AllowDrop = allowDrop;
     }
 
     internal sealed class SQW
@@ -2028,6 +2048,7 @@ namespace A
     internal sealed class SWW
     {
         protected internal static readonly SWW U;
+        internal static DialogResult W(Form form) => form.ShowDialog();
     }
 
     internal sealed class SWY
@@ -2185,6 +2206,7 @@ namespace A
     internal sealed class TI
     {
         protected internal static readonly TI U;
+        internal static void W(DateTimePicker picker, System.DateTime value) => picker.Value = value;
     }
 
     internal sealed class TIW
@@ -2238,6 +2260,7 @@ namespace A
     internal sealed class TM
     {
         protected internal static readonly TM U;
+        internal static void W(CheckedListBox list, bool checkOnClick) => list.CheckOnClick = checkOnClick;
     }
 
     internal sealed class TMW
@@ -2288,6 +2311,7 @@ namespace A
     internal sealed class TQ
     {
         protected internal static readonly TQ U;
+        internal static void W(Control control, AnchorStyles anchor) => control.Anchor = anchor;
     }
 
     internal sealed class TQW
@@ -2313,6 +2337,7 @@ namespace A
     internal sealed class TSW
     {
         internal static readonly TSW U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.WindowText;
     }
 
     internal sealed class TSY
@@ -2699,5 +2724,281 @@ namespace A
     {
         internal static readonly LKW U;
         internal static void W(Form form, System.EventHandler handler) => form.Load += handler;
+    }
+
+    internal sealed class FR
+    {
+        internal static readonly FR U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.GrayText;
+    }
+
+    internal sealed class BF
+    {
+        internal static readonly BF U;
+        internal static bool W(string text, string value) => text.Contains(value);
+    }
+
+    internal sealed class BHW
+    {
+        internal static readonly BHW U;
+        internal static void W(Control control, System.EventHandler handler) => control.Validated += handler;
+    }
+
+    internal sealed class EZ
+    {
+        internal static readonly EZ U;
+        internal static TabControl W() => new TabControl();
+    }
+
+    internal sealed class JZ
+    {
+        internal static readonly JZ U;
+        internal static TabPage W() => new TabPage();
+    }
+
+    internal sealed class KA
+    {
+        internal static readonly KA U;
+        internal static DateTimePicker W() => new DateTimePicker();
+    }
+
+    internal sealed class UJW
+    {
+        internal static readonly UJW U;
+        internal static CheckBox W() => new CheckBox();
+    }
+
+    internal sealed class WA
+    {
+        internal static readonly WA U;
+        internal static LinkLabel W() => new LinkLabel();
+    }
+
+    internal sealed class YA
+    {
+        internal static readonly YA U;
+        internal static FlowLayoutPanel W() => new FlowLayoutPanel();
+    }
+
+    internal sealed class HZ
+    {
+        internal static readonly HZ U;
+        internal static System.ComponentModel.ComponentResourceManager W(System.Type type) => new System.ComponentModel.ComponentResourceManager(type);
+    }
+
+    internal sealed class HM
+    {
+        internal static readonly HM U;
+        internal static void W(TabPage page, System.Drawing.Point location) => page.Location = location;
+    }
+
+    internal sealed class XM
+    {
+        internal static readonly XM U;
+        internal static void W(TabPage page, int tabIndex) => page.TabIndex = tabIndex;
+    }
+
+    internal sealed class VM
+    {
+        internal static readonly VM U;
+        internal static void W(TabPage page, bool value) => page.UseVisualStyleBackColor = value;
+    }
+
+    internal sealed class IAW
+    {
+        internal static readonly IAW U;
+        internal static void W(Control control, Padding padding) => control.Padding = padding;
+    }
+
+    internal sealed class HHW
+    {
+        internal static readonly HHW U;
+        internal static void W(ScrollableControl control, bool autoScroll) => control.AutoScroll = autoScroll;
+    }
+
+    internal sealed class FQ
+    {
+        internal static readonly FQ U;
+        internal static void W(FlowLayoutPanel panel, FlowDirection direction) => panel.FlowDirection = direction;
+    }
+
+    internal sealed class GQ
+    {
+        internal static readonly GQ U;
+        internal static void W(FlowLayoutPanel panel, bool wrapContents) => panel.WrapContents = wrapContents;
+    }
+
+    internal sealed class LUY
+    {
+        internal static readonly LUY U;
+        internal static bool W(TextBoxBase textBox) => textBox.ReadOnly;
+    }
+
+    internal sealed class WBW
+    {
+        internal static readonly WBW U;
+        internal static void W(LinkLabel label, LinkArea area) => label.LinkArea = area;
+    }
+
+    internal sealed class HUY
+    {
+        internal static readonly HUY U;
+        internal static CheckedListBox.ObjectCollection W(CheckedListBox list) => list.Items;
+    }
+
+    internal sealed class CUY
+    {
+        internal static readonly CUY U;
+        internal static int W(CheckedListBox.ObjectCollection items) => items.Count;
+    }
+
+    internal sealed class AM
+    {
+        internal static readonly AM U;
+        internal static void W(TabControl tabControl, int index) => tabControl.SelectedIndex = index;
+    }
+
+    internal sealed class CV
+    {
+        internal static readonly CV U;
+        internal static bool W(Control control) => control.Focus();
+    }
+
+    internal sealed class EQ
+    {
+        internal static readonly EQ U;
+        internal static void W(Control control, bool tabStop) => control.TabStop = tabStop;
+    }
+
+    internal sealed class UBW
+    {
+        internal static readonly UBW U;
+        internal static void W(Label label, bool value) => label.UseCompatibleTextRendering = value;
+    }
+
+    internal sealed class GR
+    {
+        internal static readonly GR U;
+        internal static void W(Control control, System.Drawing.Color color) => control.ForeColor = color;
+    }
+
+    internal sealed class LI
+    {
+        internal static readonly LI U;
+        internal static bool W(CheckBox checkBox) => checkBox.Checked;
+    }
+
+    internal sealed class ZQW
+    {
+        internal static readonly ZQW U;
+        internal static void W(Form form, IButtonControl button) => form.CancelButton = button;
+    }
+
+    internal sealed class LQW
+    {
+        internal static readonly LQW U;
+        internal static void W(Button button, DialogResult result) => button.DialogResult = result;
+    }
+
+    internal sealed class DVW
+    {
+        internal static readonly DVW U;
+        internal static DialogResult W(Form form) => form.DialogResult;
+    }
+
+    internal sealed class JVW
+    {
+        internal static readonly JVW U;
+        internal static DialogResult W(Form form, IWin32Window owner) => form.ShowDialog(owner);
+    }
+
+    internal sealed class VDW
+    {
+        internal static readonly VDW U;
+        internal static void W(CheckBox checkBox, System.EventHandler handler) => checkBox.CheckedChanged += handler;
+    }
+
+    internal sealed class EH
+    {
+        internal static readonly EH U;
+        internal static object W(System.Resources.ResourceManager resources, string name) => resources.GetObject(name);
+    }
+
+    internal sealed class VSW
+    {
+        internal static readonly VSW U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.ButtonFace;
+    }
+
+    internal sealed class UA
+    {
+        internal static readonly UA U;
+        internal static System.Drawing.Color W() => System.Drawing.Color.DimGray;
+    }
+
+    internal sealed class DX
+    {
+        internal static readonly DX U;
+        internal static int Y(string value) => value.Length;
+    }
+
+    internal sealed class JX
+    {
+        internal static readonly JX U;
+        internal static string W(string value) => value.Trim();
+    }
+
+    internal sealed class CXW
+    {
+        internal static readonly CXW U;
+        internal static int W(string value) => System.Convert.ToInt32(value);
+    }
+
+    internal sealed class VJW
+    {
+        internal static readonly VJW U;
+        internal static string W(string value) => System.Convert.ToString(value);
+    }
+
+    internal sealed class VPW
+    {
+        internal static readonly VPW U;
+        internal static string W(string value) => System.Convert.ToString(value);
+    }
+
+    internal sealed class KV
+    {
+        internal static readonly KV U;
+        internal static void Y(Form form) => form.Refresh();
+    }
+
+    internal sealed class GOW
+    {
+        internal static readonly GOW U;
+        internal static void W(NumericUpDown numericUpDown, decimal value) => numericUpDown.Value = value;
+    }
+
+    internal sealed class IOW
+    {
+        internal static readonly IOW U;
+        internal static decimal W(NumericUpDown numericUpDown) => numericUpDown.Value;
+    }
+
+    internal sealed class FOW
+    {
+        internal static readonly FOW U;
+        internal static decimal W(int value) => System.Convert.ToDecimal(value);
+    }
+
+    internal sealed class BKY
+    {
+        internal static readonly BKY U;
+        internal static int W(decimal value) => System.Convert.ToInt32(value);
+    }
+
+    internal sealed class VR
+    {
+        internal static readonly VR U;
+        internal static System.Drawing.Color W() => System.Drawing.SystemColors.GrayText;
     }
 }

@@ -18,6 +18,9 @@ namespace A
         static StreamWriter writer;
         static Mutex mutex;
 
+        // The script editors' default list of referenced zip files: none.
+        internal static System.Collections.Generic.List<string> GetDefaultReferencedZipFiles() => new System.Collections.Generic.List<string>();
+
         [STAThread]
         static void Main(string[] args)
         {
@@ -28,7 +31,9 @@ namespace A
                 mutex = new Mutex(true, "SINGLE_INSTANCE_MUTEX");
                 // A zero timeout makes this a non-blocking test, so a second instance returns at
                 // once instead of waiting for the first to close.
-                if (mutex.WaitOne(TimeSpan.Zero, true))
+                // Under Mono a named mutex is not shared between processes; the pipe of the
+                // running window answers instead.
+                if (mutex.WaitOne(TimeSpan.Zero, true) && !IW.other_instance_running())
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
@@ -42,12 +47,12 @@ namespace A
 
             if (args.Length == 1)
             {
-                // One argument starts the window only when it matches this exact, case-sensitive
-                // text; any other single argument falls through and the process exits.
-                if (args[0] == "FILE_ARGUMENT")
+                // One argument starts the window only when it names a settings file (".accdb", as
+                // the window tests it); any other single argument falls through and the process exits.
+                if (args[0].Contains(".accdb"))
                 {
                     mutex = new Mutex(true, "SINGLE_INSTANCE_MUTEX");
-                    if (mutex.WaitOne(TimeSpan.Zero, true))
+                    if (mutex.WaitOne(TimeSpan.Zero, true) && !IW.other_instance_running())
                     {
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
@@ -82,7 +87,7 @@ namespace A
             try
             {
                 string[] args = e.Argument as string[];
-                pipeClient = new NamedPipeClientStream("PIPE_SERVER", args[2], PipeDirection.Out);
+                pipeClient = new NamedPipeClientStream(".", args[2], PipeDirection.Out);
                 // Throws if no server accepts within two seconds; the catch then reports through
                 // US.T while the writer is still null.
                 pipeClient.Connect(2000);

@@ -160,7 +160,7 @@ namespace A
 			// This runs after the count branch, so the list's final enabled state follows
 			// checkBoxAdditionalFilters.
 			this.checkBoxAdditionalFilters_CheckedChanged(null, null);
-			this.testAccountControl.WY(VJW.W(Settings.Default.TestingEmail));
+			this.testAccountControl.WY(VJW.W(global::EmailParser.Properties.Settings.Default.TestingEmail));
 		}
 
 		/// <summary>
@@ -199,7 +199,7 @@ namespace A
 			// labels changes the saved ids.
 			emailFilter.id = CXW.W(ZF.W(this.labelFilterId));
 			emailFilter.filters_email_from_the_email_source_id = CXW.W(ZF.W(this.labelSourceFilterId));
-			Settings.Default.TestingEmail = VPW.W(this.testAccountControl.HY());
+			global::EmailParser.Properties.Settings.Default.TestingEmail = VPW.W(this.testAccountControl.HY());
 			return emailFilter;
 		}
 
@@ -399,7 +399,7 @@ namespace A
 			if (DX.Y(JX.W(ZF.W(this.textBoxName))) == 0)
 			{
 				// 243, 132, 132 are the red, green and blue values of the highlight colour.
-				global::A.W.Z(this.textBoxName, 5, 250, SL.W(243, 132, 132), ZF.W(this.textBoxName));
+				Blinker.Blink(this.textBoxName, 5, 250, SL.W(243, 132, 132), ZF.W(this.textBoxName));
 				return;
 			}
 			// U is set only here, so after Cancel it keeps its previous value.

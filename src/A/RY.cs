@@ -348,7 +348,7 @@ namespace A
 
           // Each invalid control is highlighted with its own text as the message, or an empty
           // message when Text is null.
-          global::A.W.Z(control, 5, 250, Color.FromArgb(243, 132, 132), message);
+          Blinker.Blink(control, 5, 250, Color.FromArgb(243, 132, 132), message);
 
           // The invalid controls all live on the config tab, so it is brought to the front to make
           // the highlight visible.
@@ -540,7 +540,7 @@ namespace A
 
           }
 
-          global::A.W.Z(control, 5, 250, Color.FromArgb(243, 132, 132), message);
+          Blinker.Blink(control, 5, 250, Color.FromArgb(243, 132, 132), message);
         }
       }
       else

@@ -23,6 +23,9 @@ namespace A
             this.parameters = new RsaKeyGenerationParameters(DefaultPublicExponent, parameters.Random, parameters.Strength, DefaultCertainty);
         }
 
+        internal void B(KeyGenerationParameters parameters) => Init(parameters);
+        internal JP S() => GenerateKeyPair();
+
         internal JP GenerateKeyPair()
         {
             ED p, q, n, d, e, pSub1, qSub1, swap, phi;

@@ -93,6 +93,9 @@ namespace A
             }
         }
 
+        // The name the filter editor (QY) uses.
+        public EmailFilter.AdditionalFilterCondition Y { get => AdditionalCondition; set => AdditionalCondition = value; }
+
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 if (components != null) {

@@ -61,6 +61,7 @@ namespace A {
 		public static string load_program_settings(string folder_path, bool replace_existing = false, string custom_folder_path = null) => LoadConfig(folder_path, replace_existing, custom_folder_path);
 		public static void save_program_settings(string folder_path, string notes = "") => SaveConfig(folder_path, notes);
 		public static string load_one_sample_settings_file(string zipPath, bool replace_existing = false) => ImportConfigFromZip(zipPath, replace_existing);
+		public static void ProgramConfiguration() => MigrateOldConfigFolders();
 
 		public static string GetConfigFolder() {
 			return config_folder_path;

@@ -28,6 +28,10 @@ namespace A
             obj.has_multiple_values = this.checkBoxMultipleValues.Checked;
             return obj;
         }
+        // The field editor calls this control RegExpControl and uses these names.
+        public void SetFromSettings(FieldWildcardExp settings) => LoadExpression(settings);
+        public FieldWildcardExp GetFromSettings() => GetExpression();
+        public bool ForceShowInputTextResults() { PerformLayout(); return Visible; }
         private void labelHelp_Click(object sender, EventArgs e)
         {
         }

@@ -60,11 +60,11 @@ namespace EmailParser
             this.pbcButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.dataExtractorControl = new EmailParser.DataExtractorControl();
-            this.regExpControl = new EmailParser.RegExpControl();
-            this.scriptControl = new EmailParser.ScriptControl();
+            this.dataExtractorControl = new DataExtractorControl();
+            this.regExpControl = new RegExpControl();
+            this.scriptControl = new ScriptControl();
             this.AdvancedTextExtractorControl = new EmailParser.AdvancedTextExtractorControl();
-            this.fieldFilteringAndReplacingControl = new EmailParser.FieldFilteringAndReplacingControl();
+            this.fieldFilteringAndReplacingControl = new FieldFilteringAndReplacingControl();
             this.tblTop.SuspendLayout();
             this.tbCtrl_TestSampleEmail.SuspendLayout();
             this.tbCtrl_OptionsPostParse.SuspendLayout();

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EmailParser.Logic; using EmailParser.Logic.EmailParsers;
-using EmailParser.Logic.DataActions;
 using System.Threading;
 using System.Linq;
 

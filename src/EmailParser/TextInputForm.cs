@@ -5,6 +5,7 @@ namespace EmailParser
     public partial class TextInputForm : Form
     {
         public string EnteredText = "";
+        public string U => EnteredText;
         public TextInputForm()
         {
             InitializeComponent();

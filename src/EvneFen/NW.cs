@@ -41,10 +41,10 @@ namespace EvneFen {
 			NW_InsideTray.set_manip_button_states(m_toolstrip1, false);
 			m_outsidetray.m_ui_is_setup = false;
 
-			// The timer is enabled with the default 100 ms interval until start_the_process sets
-			// the configured interval.
+			// The timer stays off until start_the_process sets the configured interval once the
+			// settings are loaded.
 			m_timer.Elapsed += new System.Timers.ElapsedEventHandler(timer_run_now);
-			m_timer.Enabled = true;
+			m_timer.Enabled = false;
 			m_finished_timer.Elapsed += new System.Timers.ElapsedEventHandler(onTimeEvent);
 			m_finished_timer.Enabled = false;
 			// When parsing ends with errors, this timer closes the window after 5000 ms. Pressing
@@ -146,10 +146,10 @@ namespace EvneFen {
 		/// sample settings and a sample mailbox are written.
 		/// </summary>
 		public void EmailParserLive_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
-			if (!File.Exists(Application.CommonAppDataPath + "\\settings.xml")) {
+			if (!File.Exists(Application.CommonAppDataPath + VG.W(15225))) {
 				RuntimeConfiguration.ProgramConfiguration();
 			}
-			if (!File.Exists(Application.CommonAppDataPath + "\\settings.xml")) {
+			if (!File.Exists(Application.CommonAppDataPath + VG.W(15225))) {
 				setup_for_first_run();
 			}
 			string contents = RuntimeConfiguration.load_program_settings(Application.CommonAppDataPath, true, null);
@@ -163,7 +163,7 @@ namespace EvneFen {
 				// The placeholders in the sample settings are replaced with the samples folder and
 				// the user's desktop folder.
 				string sample_settings = Properties.Resources.SampleSettings.Replace("%SAMPLE_FOLDER%", service_exe_folder).Replace("%DESKTOP_FOLDER%", System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop));
-				File.WriteAllText(Application.CommonAppDataPath + "\\settings.xml", sample_settings);
+				File.WriteAllText(Application.CommonAppDataPath + VG.W(15225), sample_settings);
 				if (!Directory.Exists(service_exe_folder)) {
 					Directory.CreateDirectory(service_exe_folder);
 				}
@@ -228,7 +228,8 @@ namespace EvneFen {
 
 				// This is an inbound, single-instance, asynchronous pipe with 4096-byte buffers.
 				// The name must match the one the parser processes write to.
-				m_pipe = new NamedPipeServerStream("PipeToEmailParserUI", PipeDirection.In, 1, PipeTransmissionMode.Byte, System.IO.Pipes.PipeOptions.Asynchronous, 0x1000, 0x1000, Security);
+				// Under Mono a pipe cannot be made with a PipeSecurity, so there it is made without.
+				m_pipe = new NamedPipeServerStream("PipeToEmailParserUI", PipeDirection.In, 1, PipeTransmissionMode.Byte, System.IO.Pipes.PipeOptions.Asynchronous, 0x1000, 0x1000, Type.GetType("Mono.Runtime") == null ? Security : null);
 				IAsyncResult nat = m_pipe.BeginWaitForConnection(new AsyncCallback(ClientConnected), null);
 			}
 			catch (Exception ee) {
@@ -338,8 +339,8 @@ namespace EvneFen {
 			}
 			m_insidetray.prepare_for_run();
 			try {
-				// In process mode, the run is a hidden copy of this executable started with "-run"
-				// and the settings path.
+				// In process mode, the run is a hidden copy of this executable started in worker
+				// mode with the settings folder and the name of this window's pipe.
 				if (!m_running_service) {
 					BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker();
 					bgw.DoWork += new System.ComponentModel.DoWorkEventHandler(NotAService_DoWork);
@@ -406,7 +407,7 @@ namespace EvneFen {
 			ProcessStartInfo start_info = new ProcessStartInfo();
 			start_info.CreateNoWindow = true;
 			start_info.FileName = Application.ExecutablePath;
-			start_info.Arguments = "-run \"" + RuntimeConfiguration.settings_path() + "\"";
+			start_info.Arguments = "WORKER_ARGUMENT \"" + RuntimeConfiguration.settings_path() + "\" " + PipeName;
 			start_info.WindowStyle = ProcessWindowStyle.Hidden;
 			m_process = new Process();
 			m_process.StartInfo = start_info;
@@ -445,6 +446,7 @@ namespace EvneFen {
 									try {
 										int x = Int32.Parse(current_line.Substring(2));
 										m_outsidetray.set_progress_bar(x);
+										continue;
 									}
 									catch {
 									}
@@ -505,13 +507,13 @@ namespace EvneFen {
 		}
 
 		void start_the_process() {
-			// The interval has a floor of 5 seconds. For example, 3 becomes 5, giving a 5000 ms
-			// interval.
+			// The interval is kept in minutes (the settings dialog sets it so) and has a floor of 5.
+			// For example, 3 becomes 5, giving a 300000 ms interval.
 			if (RuntimeConfiguration.m_timer_seconds_int <= 5) {
 				RuntimeConfiguration.m_timer_seconds_int = 5;
 			}
 			m_timer.Enabled = true;
-			m_timer.Interval = RuntimeConfiguration.m_timer_seconds_int * 1000;
+			m_timer.Interval = RuntimeConfiguration.m_timer_seconds_int * 60000;
 			m_timer.Start();
 		}
 
@@ -673,6 +675,10 @@ namespace EvneFen {
 		public void log_error(string error) {
 			m_insidetray.log_line2(error);
 		}
+
+		// The names the settings dialog (A.BY) calls after an import.
+		public void XY(string notes) => log_error(notes);
+		public void VY() => update_UI();
 
 		private void when_toolstrip_edit_settings_is_clicked(object sender, EventArgs e) {
 			if (is_parsing()) {

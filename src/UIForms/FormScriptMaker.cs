@@ -15,6 +15,7 @@ namespace UIForms
         /// The script that the user wrote
         /// </summary>
         public string script;
+        public string U => script;
 
         /// <summary>
         /// The list of zip file names that are scripting zip files

@@ -45,6 +45,11 @@ namespace UIForms
             };
         }
 
+        // The field editor calls this control DataExtractorControl and uses these names.
+        public void SetFromSettings(FieldRegExp settings) => Edit(settings);
+        public FieldRegExp GetFromSettings() => GetSettings();
+        public bool ForceShowInputTextResults() { PerformLayout(); return Visible; }
+
         /// <summary>
         /// Link to the help page on getting a JetBrains password
         /// </summary>

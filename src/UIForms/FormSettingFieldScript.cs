@@ -62,6 +62,11 @@ namespace UIForms
             };
         }
 
+        // The field editor calls this control ScriptControl and uses these names.
+        public void SetFromSettings(FieldScript settings) => Edit(settings);
+        public FieldScript GetFromSettings() => GetSettings();
+        public bool ForceShowInputTextResults() { PerformLayout(); return Visible; }
+
         /// <summary>
         /// Clicking the "Open Automation Script Test Window" button
         /// Shows a modal form where a script can be written for paring an attachment

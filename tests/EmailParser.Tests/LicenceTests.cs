@@ -110,11 +110,15 @@ namespace EmailParser.Tests
             {
                 uiThread = Thread.CurrentThread.ManagedThreadId;
                 Form window = new Form();
-                EmailParser.Logic.LicenseApplyVouchers.ApplyVouchersForUi += (sender, e) =>
+                EventHandler told = null;
+                told = (sender, e) =>
                 {
+                    // Unsubscribed, as the main window does, so a later window is told alone.
+                    EmailParser.Logic.LicenseApplyVouchers.ApplyVouchersForUi -= told;
                     raisedOn = Thread.CurrentThread.ManagedThreadId;
                     window.Close();
                 };
+                EmailParser.Logic.LicenseApplyVouchers.ApplyVouchersForUi += told;
                 Application.Run(window);
             });
             ui.SetApartmentState(ApartmentState.STA);

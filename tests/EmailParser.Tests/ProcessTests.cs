@@ -384,7 +384,7 @@ namespace EmailParser.Tests
                 "  var email = new EmailParser.EmailData(System.IO.File.ReadAllBytes(a[1]));\n" +
                 "  email.ExtractedMailData.Add(\"customer\", \"Alice\");\n" +
                 "  System.Console.Write(process.B(email, null, false) + \" \" + email.fields[\"greeting\"]); } }";
-            CompilerParameters parameters = new CompilerParameters(new[] { Path.Combine(bin, "EmailParser.dll"), "System.dll" }, Path_("host.exe")) { GenerateExecutable = true };
+            CompilerParameters parameters = new CompilerParameters(new[] { Path.Combine(bin, "EmailParser.exe"), "System.dll" }, Path_("host.exe")) { GenerateExecutable = true };
             Assert.False(new CSharpCodeProvider().CompileAssemblyFromSource(parameters, host).Errors.HasErrors);
             File.Copy(Path.Combine(bin, "EmailParser.Tests.dll.config"), Path_("host.exe.config"));
             File.WriteAllText(Path_("script.cs"),

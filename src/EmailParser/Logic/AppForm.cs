@@ -58,6 +58,8 @@ namespace EmailParser.Logic
             { "automated_process_excel_extension", "xlsx" },
             // Prefix of the SQL parameter names the MS SQL process creates (SqlClient names start with @).
             { "ParameterName", "@param" },
+            // The Excel page's file dialog filter (description|pattern).
+            { "FILES_EXCEL", "*.xlsx|*.xlsx" },
         };
 
         public string GetString(string key)
@@ -65,5 +67,7 @@ namespace EmailParser.Logic
             string text;
             return formats.TryGetValue(key, out text) ? text : key;
         }
+
+        public static string m(string key) => Current.GetString(key);
     }
 }

@@ -28,6 +28,8 @@ namespace EmailParser.Logic
         /// </summary>
         public static string NullToEmptyString(object value) => value == null ? "" : value.ToString();
 
+        public static string GetFullMessage(Exception ex) => ex.Format();
+
         /// <summary>
         /// Drops the backslash before an escaped character, so "\}" gives "}".
         /// </summary>

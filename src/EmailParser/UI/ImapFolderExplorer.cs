@@ -93,9 +93,10 @@ namespace EmailParser.UI
                 accessTestFailed = true;
                 btLoaderFolders = new List<string>();
             }
-            // Waiting for the drain before closing keeps the last log lines from being lost before
-            // the reader picks them up.
-            pipeServer.WaitForPipeDrain();
+            // The log goes back to no writer before the pipe closes, so later log lines do not
+            // write to a closed pipe. Under Mono WaitForPipeDrain is not supported; lines already
+            // written stay readable after the close, up to the end of the pipe.
+            PipeLog.Writer = null;
             pipeServer.Close();
             BeginInvoke(new MethodInvoker(this.CleanClientSideTest));
         }

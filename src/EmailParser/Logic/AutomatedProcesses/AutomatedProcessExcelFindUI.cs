@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -65,11 +66,42 @@ namespace EmailParser.Logic.AutomatedProcesses
 
         public AutomatedProcessExcelFind ToAutomatedProcess()
         {
-            return new AutomatedProcessExcelFind();
+            AutomatedProcessExcelFind process = new AutomatedProcessExcelFind() { excel_file_path = textBoxFile.Text, excel_sheet_name = textBoxWorksheet.Text, target_field_name = textBoxTarget.Text };
+            process.conditions.Add(ToCondition(checkBoxRow1, numericUpDownRow1, comboBoxRow1, textBoxRow1));
+            process.conditions.Add(ToCondition(checkBoxRow2, numericUpDownRow2, comboBoxRow2, textBoxRow2));
+            process.conditions.Add(ToCondition(checkBoxRow3, numericUpDownRow3, comboBoxRow3, textBoxRow3));
+            process.conditions.Add(ToCondition(checkBoxRow4, numericUpDownRow4, comboBoxRow4, textBoxRow4));
+            return process;
         }
 
         public void FromAutomatedProcess(AutomatedProcessExcelFind process)
         {
+            textBoxFile.Text = process.excel_file_path;
+            textBoxWorksheet.Text = process.excel_sheet_name;
+            textBoxTarget.Text = process.target_field_name;
+            // The rows take the conditions in order; a row with no condition stays as it is.
+            FromCondition(process.conditions.ElementAtOrDefault(0), checkBoxRow1, numericUpDownRow1, comboBoxRow1, textBoxRow1);
+            FromCondition(process.conditions.ElementAtOrDefault(1), checkBoxRow2, numericUpDownRow2, comboBoxRow2, textBoxRow2);
+            FromCondition(process.conditions.ElementAtOrDefault(2), checkBoxRow3, numericUpDownRow3, comboBoxRow3, textBoxRow3);
+            FromCondition(process.conditions.ElementAtOrDefault(3), checkBoxRow4, numericUpDownRow4, comboBoxRow4, textBoxRow4);
+        }
+
+        /// <summary>
+        /// The operator list holds one entry per BifurcatorCondition, in its order.
+        /// </summary>
+        private static AutomatedProcessExcelFind.Condition ToCondition(CheckBox enabled, NumericUpDown column, ComboBox condition, TextBox value)
+        {
+            return new AutomatedProcessExcelFind.Condition() { enabled = enabled.Checked, column = (int)column.Value, condition = (AutomatedProcessBifurcator.BifurcatorCondition)System.Math.Max(0, condition.SelectedIndex), value = value.Text };
+        }
+
+        private static void FromCondition(AutomatedProcessExcelFind.Condition row, CheckBox enabled, NumericUpDown column, ComboBox condition, TextBox value)
+        {
+            if (row == null)
+                return;
+            enabled.Checked = row.enabled;
+            column.Value = row.column;
+            condition.SelectedIndex = (int)row.condition;
+            value.Text = row.value;
         }
 
         /// <summary>

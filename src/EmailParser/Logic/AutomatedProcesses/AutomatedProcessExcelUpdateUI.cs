@@ -39,11 +39,16 @@ namespace EmailParser.Logic.AutomatedProcesses
 
         public AutomatedProcessExcelUpdate ToAutomatedProcess()
         {
-            return new AutomatedProcessExcelUpdate();
+            return new AutomatedProcessExcelUpdate() { excel_file_path = textBoxFile.Text, excel_sheet_name = textBoxWorksheet.Text, key = textBoxKey.Text, column = (int)numericUpDownColumn.Value, value = textBoxValue.Text };
         }
 
         public void FromAutomatedProcess(AutomatedProcessExcelUpdate process)
         {
+            textBoxFile.Text = process.excel_file_path;
+            textBoxWorksheet.Text = process.excel_sheet_name;
+            textBoxKey.Text = process.key;
+            numericUpDownColumn.Value = process.column;
+            textBoxValue.Text = process.value;
         }
 
         /// <summary>
