@@ -198,9 +198,7 @@ namespace A {
             // 
             // imageList1
             // 
-            // The image stream is not in the source, and this build embeds no image resources:
-            // the two images are blank placeholders.
-            this.imageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer) (resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "imgFolder.ico");
             this.imageList1.Images.SetKeyName(1, "imgInbox.ico");

@@ -43,6 +43,7 @@ namespace A
         private Button saveButton;
         private Button cancelButton;
         private ErrorProvider errorProvider;
+        private System.ComponentModel.IContainer components;
 
         public RK(AutomatedProcessBase process)
         {
@@ -317,7 +318,7 @@ namespace A
             {
                 if (errorProvider.GetError(control).Length > 0)
                 {
-                    Blinker.Blink(control, 5, 250, Color.FromArgb(243, 132, 132), errorProvider.GetError(control));
+                    Blinker.Blink(control, 5, 250, Color.FromArgb(243, 132, 132), control.Text);
                     return;
                 }
             }
@@ -333,14 +334,32 @@ namespace A
             this.Close();
         }
 
+        private void RK_Load(object sender, EventArgs e)
+        {
+            WindowHelper.RestoreWindowParameters(this);
+        }
+
+        private void RK_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            WindowHelper.SaveWindowParameters(this);
+        }
+
         private void cancelButton_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.layoutPanel = new TableLayoutPanel();
             this.nameLabel = new Label();
             this.nameTextBox = new TextBox();
@@ -355,7 +374,7 @@ namespace A
             this.buttonsPanel = new FlowLayoutPanel();
             this.saveButton = new Button();
             this.cancelButton = new Button();
-            this.errorProvider = new ErrorProvider();
+            this.errorProvider = new ErrorProvider(this.components);
             this.layoutPanel.SuspendLayout();
             this.buttonsPanel.SuspendLayout();
             this.SuspendLayout();
@@ -433,6 +452,8 @@ namespace A
             this.Controls.Add(this.layoutPanel);
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Automated process";
+            this.Load += new EventHandler(this.RK_Load);
+            this.FormClosing += new FormClosingEventHandler(this.RK_FormClosing);
             this.layoutPanel.ResumeLayout(false);
             this.layoutPanel.PerformLayout();
             this.buttonsPanel.ResumeLayout(false);

@@ -31,8 +31,8 @@ namespace A
         {
             layout.ColumnCount = 2;
             layout.ColumnStyles.Add(new ColumnStyle());
-            layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
-            layout.Dock = DockStyle.Fill;
+            layout.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 600f));
+            layout.AutoSize = true;
             AddRow("From", from);
             AddRow("To", to);
             AddRow("Cc", cc);
@@ -43,8 +43,9 @@ namespace A
             AddRow("Attachments (one file a line)", attachments);
             body.Multiline = bodyHtml.Multiline = attachments.Multiline = true;
             body.ScrollBars = bodyHtml.ScrollBars = attachments.ScrollBars = ScrollBars.Vertical;
-            body.Height = 150;
-            bodyHtml.Height = attachments.Height = 80;
+            body.Height = 100;
+            bodyHtml.Height = attachments.Height = 50;
+            AutoScroll = true;
             Controls.Add(layout);
         }
 

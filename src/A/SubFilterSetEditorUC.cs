@@ -26,8 +26,10 @@ namespace A
             // Called before items are added, so whatever it prepares must be ready for the list.
             this.conditionSelector.D();
 
+            // The item texts are not in the source; each item shows the name of its condition
+            // (the list draws the Y..B part of the text in bold, so the text must be that long).
             DW.BW passAnyItem = new DW.BW();
-            passAnyItem.W = "";
+            passAnyItem.W = EmailFilter.AdditionalFilterCondition.Must_pass_any_of_the_following_filters.ToString();
             passAnyItem.Y = 0;
             // The two "pass" items share one set of Y and B values and the two "blocked" items
             // another, pairing them visually.
@@ -36,21 +38,21 @@ namespace A
             this.conditionSelector.U.Add(passAnyItem);
 
             DW.BW passAllItem = new DW.BW();
-            passAllItem.W = "";
+            passAllItem.W = EmailFilter.AdditionalFilterCondition.Must_pass_all_of_the_following_filters.ToString();
             passAllItem.Y = 0;
             passAllItem.B = 8;
             passAllItem.D = 2;
             this.conditionSelector.U.Add(passAllItem);
 
             DW.BW blockedByAnyItem = new DW.BW();
-            blockedByAnyItem.W = "";
+            blockedByAnyItem.W = EmailFilter.AdditionalFilterCondition.Must_be_blocked_by_any_of_the_following_filters.ToString();
             blockedByAnyItem.Y = 3;
             blockedByAnyItem.B = 14;
             blockedByAnyItem.D = 3;
             this.conditionSelector.U.Add(blockedByAnyItem);
 
             DW.BW blockedByAllItem = new DW.BW();
-            blockedByAllItem.W = "";
+            blockedByAllItem.W = EmailFilter.AdditionalFilterCondition.Must_be_blocked_by_all_of_the_following_filters.ToString();
             blockedByAllItem.Y = 3;
             blockedByAllItem.B = 14;
             blockedByAllItem.D = 4;

@@ -434,7 +434,7 @@ namespace EmailParser
             // btnClose
             // 
             this.btnClose.AutoSize = true;
-            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnClose.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnClose.Location = new System.Drawing.Point(1087, 5);
             this.btnClose.Margin = new System.Windows.Forms.Padding(5);

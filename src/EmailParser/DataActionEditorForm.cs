@@ -418,8 +418,7 @@ namespace EmailParser
             if (FieldNameExists(tbFieldName.Text, otherFieldNames) || tbFieldName.Text.Length == 0)
             {
                 Gen.FlashControl(tbFieldName, 5, 250, Color.FromArgb(243, 132, 132), tbFieldName.Text);
-                // None keeps the dialog open, although the Save button's DialogResult is Cancel in
-                // the designer.
+                // None keeps the dialog open.
                 DialogResult = DialogResult.None;
             }
             else

@@ -91,6 +91,8 @@ namespace EvneFen {
 				m_splitcontainer_panel.SplitterDistance = value;
 			}
 		}
+		// The name WindowHelper keeps the splitter under.
+		public int SplitterPosition { get => outside_width; set => outside_width = value; }
 
 		private void onTimeEvent(Object myObject, System.Timers.ElapsedEventArgs myEventArgs) {
 			if (InvokeRequired) {
@@ -331,6 +333,7 @@ namespace EvneFen {
 			}
 			resume_scheduler();
 			RuntimeConfiguration.save_program_settings(RuntimeConfiguration.settings_path(), "");
+			update_UI();
 		}
 
 		private void run_now() {

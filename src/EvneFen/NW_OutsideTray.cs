@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using EmailParser.Logic.AutomatedProcesses;
 using EmailParser.Logic.EmailSources;
 
 namespace EvneFen {
@@ -15,8 +16,18 @@ namespace EvneFen {
 
 		private ListBox m_sources = new ListBox();
 		private ProgressBar m_progress = new ProgressBar();
+		// Add, Edit and Delete of the sources, with the source editor (A.RY).
+		private ContextMenuStrip m_sources_menu = new ContextMenuStrip();
 		// The source id of each line of m_sources.
 		private List<int> m_source_ids = new List<int>();
+		// The automated processes, with Add, Edit and Delete through the process editor (A.RK).
+		private ListBox m_processes = new ListBox();
+		private ContextMenuStrip m_processes_menu = new ContextMenuStrip();
+		private List<int> m_process_ids = new List<int>();
+		// The e-mail parsers, with Add, Edit and Delete through the parser editor.
+		private ListBox m_parsers = new ListBox();
+		private ContextMenuStrip m_parsers_menu = new ContextMenuStrip();
+		private List<int> m_parser_ids = new List<int>();
 
 		public NW_OutsideTray() {
 			m_sources.Dock = DockStyle.Fill;
@@ -24,7 +35,28 @@ namespace EvneFen {
 			m_progress.Dock = DockStyle.Bottom;
 			m_progress.Style = ProgressBarStyle.Marquee;
 			m_progress.Visible = false;
+			m_sources_menu.Items.Add("Add", null, new System.EventHandler(add_source));
+			m_sources_menu.Items.Add("Edit", null, new System.EventHandler(edit_source));
+			m_sources_menu.Items.Add("Delete", null, new System.EventHandler(delete_source));
+			m_sources.ContextMenuStrip = m_sources_menu;
+			m_sources.DoubleClick += new System.EventHandler(edit_source);
+			m_parsers.Dock = DockStyle.Bottom;
+			m_parsers.IntegralHeight = false;
+			m_parsers_menu.Items.Add("Add", null, new System.EventHandler(add_parser));
+			m_parsers_menu.Items.Add("Edit", null, new System.EventHandler(edit_parser));
+			m_parsers_menu.Items.Add("Delete", null, new System.EventHandler(delete_parser));
+			m_parsers.ContextMenuStrip = m_parsers_menu;
+			m_parsers.DoubleClick += new System.EventHandler(edit_parser);
+			m_processes.Dock = DockStyle.Bottom;
+			m_processes.IntegralHeight = false;
+			m_processes_menu.Items.Add("Add", null, new System.EventHandler(add_process));
+			m_processes_menu.Items.Add("Edit", null, new System.EventHandler(edit_process));
+			m_processes_menu.Items.Add("Delete", null, new System.EventHandler(delete_process));
+			m_processes.ContextMenuStrip = m_processes_menu;
+			m_processes.DoubleClick += new System.EventHandler(edit_process);
 			Controls.Add(m_sources);
+			Controls.Add(m_parsers);
+			Controls.Add(m_processes);
 			Controls.Add(m_progress);
 		}
 
@@ -37,6 +69,18 @@ namespace EvneFen {
 			foreach (EmailSourceBase source in RuntimeConfiguration.m_email_source_list) {
 				m_sources.Items.Add(source.email_address);
 				m_source_ids.Add(source.id);
+			}
+			m_parsers.Items.Clear();
+			m_parser_ids.Clear();
+			foreach (EmailParser.Logic.EmailParsers.EmailParser parser in RuntimeConfiguration.email_parsers) {
+				m_parsers.Items.Add(System.Convert.ToString(parser.name));
+				m_parser_ids.Add(parser.id);
+			}
+			m_processes.Items.Clear();
+			m_process_ids.Clear();
+			foreach (AutomatedProcessBase process in RuntimeConfiguration.automated_processes) {
+				m_processes.Items.Add(System.Convert.ToString(process.name));
+				m_process_ids.Add(process.id);
 			}
 		}
 
@@ -69,6 +113,127 @@ namespace EvneFen {
 				return;
 			}
 			m_progress.Visible = value >= 0;
+		}
+
+		private void add_source(object sender, System.EventArgs e) {
+			if (!m_ui_is_setup) {
+				return;
+			}
+			EmailSourceBase source = new EmailSourceEmpty();
+			source.id = RuntimeConfiguration.GetNewId();
+			using (RY form = new RY(source)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					RuntimeConfiguration.m_email_source_list.Add(form.Y);
+					sources_changed();
+				}
+			}
+		}
+
+		private void edit_source(object sender, System.EventArgs e) {
+			int index = m_sources.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			EmailSourceBase source = RuntimeConfiguration.m_email_source_list.Find(s => s.id == m_source_ids[index]);
+			using (RY form = new RY(source)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					RuntimeConfiguration.m_email_source_list[RuntimeConfiguration.m_email_source_list.IndexOf(source)] = form.Y;
+					sources_changed();
+				}
+			}
+		}
+
+		private void delete_source(object sender, System.EventArgs e) {
+			int index = m_sources.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			RuntimeConfiguration.m_email_source_list.RemoveAll(s => s.id == m_source_ids[index]);
+			// Filters, parsers and processes that took this source's e-mail lose the link.
+			RuntimeConfiguration.RemoveBrokenReferences();
+			sources_changed();
+		}
+
+		private void add_parser(object sender, System.EventArgs e) {
+			if (!m_ui_is_setup) {
+				return;
+			}
+			EmailParser.Logic.EmailParsers.EmailParser parser = new EmailParser.Logic.EmailParsers.EmailParser();
+			parser.id = RuntimeConfiguration.GetNewId();
+			using (EmailParser.EmailParserSettings form = new EmailParser.EmailParserSettings(parser)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					RuntimeConfiguration.email_parsers.Add(form.parser);
+					sources_changed();
+				}
+			}
+		}
+
+		private void edit_parser(object sender, System.EventArgs e) {
+			int index = m_parsers.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			EmailParser.Logic.EmailParsers.EmailParser parser = RuntimeConfiguration.email_parsers.Find(p => p.id == m_parser_ids[index]);
+			// The editor changes the parser itself on OK.
+			using (EmailParser.EmailParserSettings form = new EmailParser.EmailParserSettings(parser)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					sources_changed();
+				}
+			}
+		}
+
+		private void delete_parser(object sender, System.EventArgs e) {
+			int index = m_parsers.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			RuntimeConfiguration.email_parsers.RemoveAll(p => p.id == m_parser_ids[index]);
+			// Processes that took this parser's output lose the link.
+			RuntimeConfiguration.RemoveBrokenReferences();
+			sources_changed();
+		}
+
+		private void add_process(object sender, System.EventArgs e) {
+			if (!m_ui_is_setup) {
+				return;
+			}
+			using (RK form = new RK(null)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					RuntimeConfiguration.automated_processes.Add(form.U);
+					sources_changed();
+				}
+			}
+		}
+
+		private void edit_process(object sender, System.EventArgs e) {
+			int index = m_processes.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			AutomatedProcessBase process = RuntimeConfiguration.automated_processes.Find(p => p.id == m_process_ids[index]);
+			using (RK form = new RK(process)) {
+				if (form.ShowDialog(this) == DialogResult.OK) {
+					RuntimeConfiguration.automated_processes[RuntimeConfiguration.automated_processes.IndexOf(process)] = form.U;
+					sources_changed();
+				}
+			}
+		}
+
+		private void delete_process(object sender, System.EventArgs e) {
+			int index = m_processes.SelectedIndex;
+			if (!m_ui_is_setup || index < 0) {
+				return;
+			}
+			RuntimeConfiguration.automated_processes.RemoveAll(p => p.id == m_process_ids[index]);
+			// Processes that took this one's output lose the link.
+			RuntimeConfiguration.RemoveBrokenReferences();
+			sources_changed();
+		}
+
+		// The configuration is saved as the window saves it, and the list shown again.
+		private void sources_changed() {
+			RuntimeConfiguration.save_program_settings(RuntimeConfiguration.settings_path(), "");
+			fill_input_boxes_based_on_settings();
 		}
 
 		public void clear_selected_source() {

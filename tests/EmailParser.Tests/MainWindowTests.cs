@@ -53,7 +53,7 @@ namespace EmailParser.Tests
 
         public void Dispose()
         {
-            Window.Invoke(new Action(Window.Close));
+            Window.BeginInvoke(new Action(Window.Close)).AsyncWaitHandle.WaitOne(30000);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", savedConfigHome);
             Directory.Delete(ConfigHome, true);
             File.Delete(SettingsFile);
@@ -69,7 +69,13 @@ namespace EmailParser.Tests
             }
         }
 
-        public object UI(Func<object> f) => Window.Invoke(f);
+        // Runs f on the window's thread; a window that does not answer fails the test.
+        public object UI(Func<object> f)
+        {
+            IAsyncResult result = Window.BeginInvoke(f);
+            Assert.True(result.AsyncWaitHandle.WaitOne(30000), "the window does not answer");
+            return Window.EndInvoke(result);
+        }
 
         // Waits for a form of type T (over the window) and acts on it on the window's thread.
         public T Dialog<T>(Action<T> act, Func<T, bool> match = null) where T : Form

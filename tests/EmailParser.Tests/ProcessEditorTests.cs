@@ -124,33 +124,74 @@ namespace EmailParser.Tests
             }
         }
 
-        // Edited, saved and loaded back as a run starts, the process acts with its new setting.
+        // Acts on the next editor once it shows (the caller then opens it modally).
+        static void OnEditor(Action<RK> act)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                RK editor = Application.OpenForms.OfType<RK>().FirstOrDefault(f => f.Visible);
+                if (editor == null) return;
+                timer.Stop();
+                act(editor);
+            };
+            timer.Start();
+        }
+
+        // The main window's left panel adds, edits and deletes processes with RK and saves the
+        // configuration where the window keeps it; the next run loads it and uses the edited one.
         [Fact]
-        public void TheNextRunUsesTheEditedProcess()
+        public void LeftPanelAddsEditsAndDeletesProcessesAndTheNextRunUsesThem()
         {
             string before = Path.Combine(dir, "before") + Path.DirectorySeparatorChar, after = Path.Combine(dir, "after") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(before);
             Directory.CreateDirectory(after);
-            VS.automated_processes.Add(new AutomatedProcessEmailSaver { id = 3, name = "s", run_condition = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser, apply_to_output_from_id = 2, save_emails_to = before });
-            using (RK editor = new RK(VS.automated_processes[0]))
+            string config = Path.Combine(dir, "config");
+            VS.SaveConfig(config);
+            VS.L(config, true, null);
+            EvneFen.NW_OutsideTray panel = new EvneFen.NW_OutsideTray { m_ui_is_setup = true };
+            Form window = new Form();
+            window.Controls.Add(panel);
+            window.Show();
+            ListBox list = Get<ListBox>(panel, "m_processes");
+            ToolStripItemCollection menu = Get<ContextMenuStrip>(panel, "m_processes_menu").Items;
+
+            foreach (string name in new[] { "first", "second" })
+            {
+                OnEditor(editor =>
+                {
+                    Get<TextBox>(editor, "nameTextBox").Text = name;
+                    Get<HB>(editor, "runConditionPicker").S = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser;
+                    Get<XB>(editor, "inputPicker").J = 2;
+                    Get<ConfigurationFile>(editor, "typeChooser").SelectedObjectType = typeof(AutomatedProcessEmailSaver);
+                    Get<TextBox>(Page(editor), "textBoxFolderToSaveEmails").Text = before;
+                    Save(editor);
+                });
+                menu[0].PerformClick();
+            }
+            Assert.Equal(new[] { "first", "second" }, list.Items.Cast<string>());
+
+            list.SelectedIndex = 0;
+            OnEditor(editor =>
             {
                 TextBox folder = Get<TextBox>(Page(editor), "textBoxFolderToSaveEmails");
                 Assert.Equal(before, folder.Text);
                 folder.Text = after;
                 Save(editor);
-                VS.automated_processes[0] = editor.U;
-            }
-            string config = Path.Combine(dir, "config");
-            VS.SaveConfig(config);
-            VS.L(config, true, null);
+            });
+            menu[1].PerformClick();
+            list.SelectedIndex = 1;
+            menu[2].PerformClick();
+            Assert.Equal(new[] { "first" }, list.Items.Cast<string>());
+            window.Close();
 
+            VS.L(config, true, null);
             VS.U[0].output_email = new EmailData(Encoding.ASCII.GetBytes(Eml));
             OB.B();
             OB.S();
             OB.D(OB.E());
 
-            AutomatedProcessEmailSaver saver = Assert.IsType<AutomatedProcessEmailSaver>(Assert.Single(VS.Y));
-            Assert.Equal(3, saver.id);
+            Assert.Equal("first", Assert.Single(VS.Y).name);
             Assert.Empty(Directory.GetFiles(before));
             Assert.Single(Directory.GetFiles(after, "*.eml"));
         }

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using EmailParser.Logic.EmailSources;
-using EmailParser.Logic.Fields;
 using System.Windows.Forms;
 using System.Drawing;
 using Ionic.Zip;
@@ -16,6 +15,11 @@ namespace EmailParser.UI
     /// </summary>
     public static class WindowHelper
     {
+        // Short names the editors call (SY.W on load, SY.U and FormCleanup.Release on closing).
+        public static void W(Object o) => RestoreWindowParameters(o);
+        public static void U(Object o) => SaveWindowParameters(o);
+        public static void Release(Object o) => SaveWindowParameters(o);
+
         /// <summary>
         /// The form is matched by its exact runtime type, so a subclass of one of these forms
         /// matches no branch and nothing is stored except the final Save call.
