@@ -42,7 +42,7 @@ namespace EmailParser
         private void AddRow(int row, string text, ComboBox type, TextBox delimiter, NumericUpDown line, NumericUpDown column)
         {
             type.DropDownStyle = ComboBoxStyle.DropDownList;
-            type.Width = 200;
+            type.Width = 230;
             foreach (object value in Enum.GetValues(typeof(FieldStartsWithContinuesUntil.DelimiterType)))
             {
                 type.Items.Add(value);
