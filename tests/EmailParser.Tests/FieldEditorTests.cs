@@ -17,8 +17,12 @@ namespace EmailParser.Tests
     // the live test runs on the field editor's background worker, which hands its result back to
     // the window.
     [Collection("VS")]
-    public class FieldEditorTests
+    public class FieldEditorTests : IDisposable
     {
+        public FieldEditorTests() => OpenedForms.TakeWorkerCompletions();
+
+        public void Dispose() => OpenedForms.DisposeAll();
+
         const string Sample = "Dear customer,\r\n\r\nInvoice: 4711\r\nCode: AB-123\r\nTotal: 99.50 EUR\r\n";
 
         static T Get<T>(object form, string name)
@@ -45,7 +49,7 @@ namespace EmailParser.Tests
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Stop();
-                act(form);
+                act(OpenedForms.Track(form));
             };
             timer.Start();
         }

@@ -30,12 +30,7 @@ namespace EmailParser.Tests
             File.Delete(SettingsFile);
             Thread ui = new Thread(() =>
             {
-                // Mono's WinForms posts every BackgroundWorker completion to one control made by
-                // the first UI thread of the process; in the test runner that thread may be gone,
-                // so this window's thread takes its place.
-                Control invoker = new Control();
-                invoker.CreateControl();
-                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
+                OpenedForms.TakeWorkerCompletions();
                 Window = new NW();
                 Application.Run(Window);
             });
@@ -53,7 +48,10 @@ namespace EmailParser.Tests
 
         public void Dispose()
         {
+            UI(() => { OpenedForms.DisposeAll(Window); return null; });
             Window.BeginInvoke(new Action(Window.Close)).AsyncWaitHandle.WaitOne(30000);
+            // The window took the program's log for itself: the next tests log without it.
+            Logger.MessageCallback = null;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", savedConfigHome);
             Directory.Delete(ConfigHome, true);
             File.Delete(SettingsFile);
@@ -82,7 +80,7 @@ namespace EmailParser.Tests
         {
             T found = null;
             WaitFor(() => (found = (T)UI(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => match == null || match(f)))) != null);
-            UI(() => { act(found); return null; });
+            UI(() => { act(OpenedForms.Track(found)); return null; });
             return found;
         }
 
@@ -177,7 +175,8 @@ namespace EmailParser.Tests
             StartedWindow.WaitFor(() => (bool)w.UI(() => Application.OpenForms.OfType<BY>().Count() == 0));
             try
             {
-                Assert.Equal(120 * 60000, ((System.Timers.Timer)StartedWindow.Get(w.Window, "m_timer")).Interval);
+                // Read on the window's thread, once its handler has gone on from the closed dialog.
+                Assert.Equal(120 * 60000, (double)w.UI(() => ((System.Timers.Timer)StartedWindow.Get(w.Window, "m_timer")).Interval));
                 VS.B = false;
                 VS.D = 5;
                 VS.J = VS.S = VS.V = false;

@@ -46,6 +46,7 @@ namespace EmailParser.Tests
 
         public void Dispose()
         {
+            OpenedForms.DisposeAll();
             Clear();
             Directory.Delete(dir, true);
         }
@@ -133,7 +134,7 @@ namespace EmailParser.Tests
                 RK editor = Application.OpenForms.OfType<RK>().FirstOrDefault(f => f.Visible);
                 if (editor == null) return;
                 timer.Stop();
-                act(editor);
+                act(OpenedForms.Track(editor));
             };
             timer.Start();
         }

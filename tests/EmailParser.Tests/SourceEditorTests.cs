@@ -22,13 +22,11 @@ namespace EmailParser.Tests
     public class SourceEditorTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "ed" + Guid.NewGuid().ToString("N"));
-        readonly SynchronizationContext context = SynchronizationContext.Current;
 
         public SourceEditorTests()
         {
             Directory.CreateDirectory(dir);
-            // The forms' workers report back on this thread, as on the program's UI thread.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            OpenedForms.TakeWorkerCompletions();
             VS.email_sources.Clear();
             Logger.LogWriter = null;
             Logger.MessageCallback = null;
@@ -36,7 +34,7 @@ namespace EmailParser.Tests
 
         public void Dispose()
         {
-            SynchronizationContext.SetSynchronizationContext(context);
+            OpenedForms.DisposeAll();
             VS.email_sources.Clear();
             Directory.Delete(dir, true);
         }
@@ -77,7 +75,7 @@ namespace EmailParser.Tests
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null || !ready(form)) return;
                 timer.Stop();
-                act(form);
+                act(OpenedForms.Track(form));
             };
             timer.Start();
         }

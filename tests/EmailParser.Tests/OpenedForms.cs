@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace EmailParser.Tests
+{
+    // The forms a test opened, or that the program opened for it, disposed when the test ends:
+    // Mono finalizes the forms left undisposed from its finalizer thread when it unloads the test
+    // domain, and that can crash the runner.
+    static class OpenedForms
+    {
+        static readonly List<Form> opened = new List<Form>();
+        static Control invoker;
+
+        // Mono's WinForms posts every BackgroundWorker completion to one control made by the
+        // first thread that used it; that thread may be gone, so the calling thread (which shows
+        // the forms) takes its place.
+        public static void TakeWorkerCompletions()
+        {
+            invoker?.Dispose();
+            invoker = new Control();
+            invoker.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
+        }
+
+        public static T Track<T>(T form) where T : Form
+        {
+            lock (opened)
+                opened.Add(form);
+            return form;
+        }
+
+        public static void DisposeAll(Form keep = null)
+        {
+            List<Form> forms;
+            lock (opened)
+            {
+                forms = opened.Concat(Application.OpenForms.Cast<Form>()).Distinct().Where(f => f != keep).ToList();
+                opened.Clear();
+            }
+            foreach (Form form in forms)
+                if (!form.IsDisposed)
+                    form.Dispose();
+        }
+    }
+}
