@@ -35,25 +35,13 @@ namespace EvneFen {
 			m_progress.Dock = DockStyle.Bottom;
 			m_progress.Style = ProgressBarStyle.Marquee;
 			m_progress.Visible = false;
-			m_sources_menu.Items.Add("Add", null, new System.EventHandler(add_source));
-			m_sources_menu.Items.Add("Edit", null, new System.EventHandler(edit_source));
-			m_sources_menu.Items.Add("Delete", null, new System.EventHandler(delete_source));
-			m_sources.ContextMenuStrip = m_sources_menu;
-			m_sources.DoubleClick += new System.EventHandler(edit_source);
+			add_menu(m_sources, m_sources_menu, add_source, edit_source, delete_source);
 			m_parsers.Dock = DockStyle.Bottom;
 			m_parsers.IntegralHeight = false;
-			m_parsers_menu.Items.Add("Add", null, new System.EventHandler(add_parser));
-			m_parsers_menu.Items.Add("Edit", null, new System.EventHandler(edit_parser));
-			m_parsers_menu.Items.Add("Delete", null, new System.EventHandler(delete_parser));
-			m_parsers.ContextMenuStrip = m_parsers_menu;
-			m_parsers.DoubleClick += new System.EventHandler(edit_parser);
+			add_menu(m_parsers, m_parsers_menu, add_parser, edit_parser, delete_parser);
 			m_processes.Dock = DockStyle.Bottom;
 			m_processes.IntegralHeight = false;
-			m_processes_menu.Items.Add("Add", null, new System.EventHandler(add_process));
-			m_processes_menu.Items.Add("Edit", null, new System.EventHandler(edit_process));
-			m_processes_menu.Items.Add("Delete", null, new System.EventHandler(delete_process));
-			m_processes.ContextMenuStrip = m_processes_menu;
-			m_processes.DoubleClick += new System.EventHandler(edit_process);
+			add_menu(m_processes, m_processes_menu, add_process, edit_process, delete_process);
 			Controls.Add(m_sources);
 			Controls.Add(m_parsers);
 			Controls.Add(m_processes);
@@ -113,6 +101,15 @@ namespace EvneFen {
 				return;
 			}
 			m_progress.Visible = value >= 0;
+		}
+
+		// A list's Add, Edit and Delete menu; a double click edits too.
+		private static void add_menu(ListBox list, ContextMenuStrip menu, System.EventHandler add, System.EventHandler edit, System.EventHandler delete) {
+			menu.Items.Add("Add", null, add);
+			menu.Items.Add("Edit", null, edit);
+			menu.Items.Add("Delete", null, delete);
+			list.ContextMenuStrip = menu;
+			list.DoubleClick += edit;
 		}
 
 		private void add_source(object sender, System.EventArgs e) {
