@@ -40,20 +40,6 @@ namespace EmailParser.Tests
             return null;
         }
 
-        // Acts on the next shown form of type T (the caller then opens it modally).
-        static void OnDialog<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                act(OpenedForms.Track(form));
-            };
-            timer.Start();
-        }
-
         // Opens the Results tab as the user does and waits until the live test has shown a result.
         static void RunLiveTest(DataActionEditorForm form)
         {
@@ -147,10 +133,10 @@ namespace EmailParser.Tests
             FieldRegExp field = new FieldRegExp { field_name = name, field_from = FieldBase.Body_FieldName, expression = "x" };
             DataActionEditorForm form = new DataActionEditorForm(field, new List<string> { "other" });
             bool stillOpen = false;
-            OnDialog<DataActionEditorForm>(f =>
+            OpenedForms.OnDialog<DataActionEditorForm>(f =>
             {
                 Get<Button>(f, "btnClose").PerformClick();
-                OnDialog<DataActionEditorForm>(g => { stillOpen = true; g.Close(); });
+                OpenedForms.OnDialog<DataActionEditorForm>(g => { stillOpen = true; g.Close(); });
             });
 
             form.ShowDialog();
@@ -173,16 +159,13 @@ namespace EmailParser.Tests
             VS.email_sources.Add(new EmailSourceFileSystemFolder { id = 1, email_address = "box", folder_path = config });
             VS.SaveConfig(config);
             VS.L(config, true, null);
-            EvneFen.NW_OutsideTray panel = new EvneFen.NW_OutsideTray { m_ui_is_setup = true };
-            Form window = new Form();
-            window.Controls.Add(panel);
-            window.Show();
+            EvneFen.NW_OutsideTray panel = OpenedForms.ShowLeftPanel();
             ListBox list = Get<ListBox>(panel, "m_parsers");
             ToolStripItemCollection menu = Get<ContextMenuStrip>(panel, "m_parsers_menu").Items;
 
             foreach (string name in new[] { "first", "second" })
             {
-                OnDialog<EmailParserSettings>(editor =>
+                OpenedForms.OnDialog<EmailParserSettings>(editor =>
                 {
                     Get<TextBox>(editor, "textBoxName").Text = name;
                     Get<XB>(editor, "inputPicker").J = 1;
@@ -193,9 +176,9 @@ namespace EmailParser.Tests
             Assert.Equal(new[] { "first", "second" }, list.Items.Cast<string>());
 
             list.SelectedIndex = 0;
-            OnDialog<EmailParserSettings>(editor =>
+            OpenedForms.OnDialog<EmailParserSettings>(editor =>
             {
-                OnDialog<DataActionEditorForm>(form =>
+                OpenedForms.OnDialog<DataActionEditorForm>(form =>
                 {
                     Get<TextBox>(form, "tbFieldName").Text = "order";
                     Get<ComboBox>(form, "cbEmailType").SelectedIndex = 2;
@@ -209,7 +192,7 @@ namespace EmailParser.Tests
             list.SelectedIndex = 1;
             menu[2].PerformClick();
             Assert.Equal(new[] { "first" }, list.Items.Cast<string>());
-            window.Close();
+            panel.FindForm().Close();
 
             VS.L(config, true, null);
             VS.U[0].output_email = new EmailData(Encoding.ASCII.GetBytes("From: a@example.com\r\nTo: b@example.com\r\nSubject: s\r\n\r\nOrder: 1001\r\n"));

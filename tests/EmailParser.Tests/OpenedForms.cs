@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +30,33 @@ namespace EmailParser.Tests
             lock (opened)
                 opened.Add(form);
             return form;
+        }
+
+        // Acts on the next shown form of type T once it is ready (the caller then opens it
+        // modally; its own message loop keeps running until then).
+        public static void OnDialog<T>(Func<T, bool> ready, Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null || !ready(form)) return;
+                timer.Stop();
+                act(Track(form));
+            };
+            timer.Start();
+        }
+
+        public static void OnDialog<T>(Action<T> act) where T : Form => OnDialog<T>(f => true, act);
+
+        // The main window's left panel, shown in a window of its own and ready for its menus.
+        public static EvneFen.NW_OutsideTray ShowLeftPanel()
+        {
+            EvneFen.NW_OutsideTray panel = new EvneFen.NW_OutsideTray { m_ui_is_setup = true };
+            Form window = new Form();
+            window.Controls.Add(panel);
+            window.Show();
+            return panel;
         }
 
         public static void DisposeAll(Form keep = null)

@@ -125,20 +125,6 @@ namespace EmailParser.Tests
             }
         }
 
-        // Acts on the next editor once it shows (the caller then opens it modally).
-        static void OnEditor(Action<RK> act)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                RK editor = Application.OpenForms.OfType<RK>().FirstOrDefault(f => f.Visible);
-                if (editor == null) return;
-                timer.Stop();
-                act(OpenedForms.Track(editor));
-            };
-            timer.Start();
-        }
-
         // The main window's left panel adds, edits and deletes processes with RK and saves the
         // configuration where the window keeps it; the next run loads it and uses the edited one.
         [Fact]
@@ -150,16 +136,13 @@ namespace EmailParser.Tests
             string config = Path.Combine(dir, "config");
             VS.SaveConfig(config);
             VS.L(config, true, null);
-            EvneFen.NW_OutsideTray panel = new EvneFen.NW_OutsideTray { m_ui_is_setup = true };
-            Form window = new Form();
-            window.Controls.Add(panel);
-            window.Show();
+            EvneFen.NW_OutsideTray panel = OpenedForms.ShowLeftPanel();
             ListBox list = Get<ListBox>(panel, "m_processes");
             ToolStripItemCollection menu = Get<ContextMenuStrip>(panel, "m_processes_menu").Items;
 
             foreach (string name in new[] { "first", "second" })
             {
-                OnEditor(editor =>
+                OpenedForms.OnDialog<RK>(editor =>
                 {
                     Get<TextBox>(editor, "nameTextBox").Text = name;
                     Get<HB>(editor, "runConditionPicker").S = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser;
@@ -173,7 +156,7 @@ namespace EmailParser.Tests
             Assert.Equal(new[] { "first", "second" }, list.Items.Cast<string>());
 
             list.SelectedIndex = 0;
-            OnEditor(editor =>
+            OpenedForms.OnDialog<RK>(editor =>
             {
                 TextBox folder = Get<TextBox>(Page(editor), "textBoxFolderToSaveEmails");
                 Assert.Equal(before, folder.Text);
@@ -184,7 +167,7 @@ namespace EmailParser.Tests
             list.SelectedIndex = 1;
             menu[2].PerformClick();
             Assert.Equal(new[] { "first" }, list.Items.Cast<string>());
-            window.Close();
+            panel.FindForm().Close();
 
             VS.L(config, true, null);
             VS.U[0].output_email = new EmailData(Encoding.ASCII.GetBytes(Eml));

@@ -65,21 +65,6 @@ namespace EmailParser.Tests
             Assert.True(done());
         }
 
-        // Acts on the next dialog of type T once it shows and is ready (the caller then opens it
-        // modally; its own message loop keeps running until then).
-        static void OnDialog<T>(Func<T, bool> ready, Action<T> act) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null || !ready(form)) return;
-                timer.Stop();
-                act(OpenedForms.Track(form));
-            };
-            timer.Start();
-        }
-
         static RY NewSource(string type)
         {
             RY editor = new RY(new EmailSourceEmpty { id = 1 });
@@ -127,7 +112,7 @@ namespace EmailParser.Tests
             string user = MailboxWithFolder("Invoices");
             RY editor = NewSource("IMAP");
             FillImap(editor, user);
-            OnDialog<EmailParser.UI.ImapFolderExplorer>(explorer => F<TreeView>(explorer, "tvMailboxStructure").Visible, explorer =>
+            OpenedForms.OnDialog<EmailParser.UI.ImapFolderExplorer>(explorer => F<TreeView>(explorer, "tvMailboxStructure").Visible, explorer =>
             {
                 TreeView folders = F<TreeView>(explorer, "tvMailboxStructure");
                 folders.SelectedNode = folders.Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
@@ -186,7 +171,7 @@ namespace EmailParser.Tests
             RY outlook = NewSource("Outlook Folder");
             FY panel = F<FY>(outlook, "outlookSettings");
             F<TextBox>(panel, "pstFileTextBox").Text = dir;
-            OnDialog<NY>(picker => F<TreeView>(picker, "treeView1").Visible, picker => Click(picker, "btnOK"));
+            OpenedForms.OnDialog<NY>(picker => F<TreeView>(picker, "treeView1").Visible, picker => Click(picker, "btnOK"));
             F<Button>(panel, "outlookFolderButton").PerformClick();
             Click(outlook, "okButton");
             EmailSourceOutlookFolder source = Assert.IsType<EmailSourceOutlookFolder>(outlook.Y);
@@ -210,17 +195,14 @@ namespace EmailParser.Tests
             string config = Path.Combine(dir, "config");
             VS.SaveConfig(config);
             VS.L(config, true, null);
-            EvneFen.NW_OutsideTray panel = new EvneFen.NW_OutsideTray { m_ui_is_setup = true };
-            Form window = new Form();
-            window.Controls.Add(panel);
-            window.Show();
+            EvneFen.NW_OutsideTray panel = OpenedForms.ShowLeftPanel();
             ListBox list = F<ListBox>(panel, "m_sources");
             ToolStripItemCollection menu = F<ContextMenuStrip>(panel, "m_sources_menu").Items;
             Func<List<string>> nextRun = () => { VS.L(config, true, null); return VS.U.Select(s => s.email_address).ToList(); };
 
             foreach (string address in new[] { "first", "second" })
             {
-                OnDialog<RY>(r => true, r =>
+                OpenedForms.OnDialog<RY>(r => true, r =>
                 {
                     F<ComboBox>(r, "sourceTypeComboBox").Text = "File System Folder";
                     F<TextBox>(F<EmailSourceFileSystemFolderControl>(r, "folderSettings"), "email_address_").Text = address;
@@ -232,7 +214,7 @@ namespace EmailParser.Tests
             Assert.Equal(new[] { "first", "second" }, nextRun());
 
             list.SelectedIndex = 0;
-            OnDialog<RY>(r => true, r =>
+            OpenedForms.OnDialog<RY>(r => true, r =>
             {
                 F<TextBox>(F<EmailSourceFileSystemFolderControl>(r, "folderSettings"), "email_address_").Text = "edited";
                 Click(r, "okButton");
@@ -242,7 +224,7 @@ namespace EmailParser.Tests
             menu[2].PerformClick();
             Assert.Equal(new[] { "edited" }, list.Items.Cast<string>());
             Assert.Equal(new[] { "edited" }, nextRun());
-            window.Close();
+            panel.FindForm().Close();
         }
 
         // The source's filters, added, edited and deleted through RY's filter buttons and QY.
@@ -256,7 +238,7 @@ namespace EmailParser.Tests
             DataGridView grid = F<DataGridView>(editor, "filtersGrid");
             foreach (string name in new[] { "", "invoices", "other" })
             {
-                OnDialog<QY>(q => true, q =>
+                OpenedForms.OnDialog<QY>(q => true, q =>
                 {
                     F<TextBox>(q, "textBoxName").Text = name;
                     F<CheckBox>(q, "checkBoxSubject").Checked = true;
@@ -271,7 +253,7 @@ namespace EmailParser.Tests
             Assert.Equal(2, grid.Rows.Count);
 
             grid.Rows[0].Selected = true;
-            OnDialog<QY>(q => true, q =>
+            OpenedForms.OnDialog<QY>(q => true, q =>
             {
                 F<CheckBox>(q, "checkBoxAdditionalFilters").Checked = true;
                 F<CheckedListBox>(q, "checkedListBoxAdditionalFilters").SetItemChecked(0, true);
@@ -313,7 +295,7 @@ namespace EmailParser.Tests
             Func<string> test = () =>
             {
                 string log = null;
-                OnDialog<KW>(k => F<Button>(k, "closeButton").Enabled, k => { log = F<TextBox>(k, "logTextBox").Text; k.Close(); });
+                OpenedForms.OnDialog<KW>(k => F<Button>(k, "closeButton").Enabled, k => { log = F<TextBox>(k, "logTextBox").Text; k.Close(); });
                 Click(editor, "buttonTest");
                 return log;
             };
@@ -327,7 +309,7 @@ namespace EmailParser.Tests
             // hidden string (EmailFilter.cs:413, EmbeddedStrings text_plain), no media type, so the
             // e-mail is blocked.
             F<CheckBox>(editor, "checkBoxScriptFilter").Checked = true;
-            OnDialog<UIForms.FormScriptMaker>(a => true, a => Click(a, "buttonOk"));
+            OpenedForms.OnDialog<UIForms.FormScriptMaker>(a => true, a => Click(a, "buttonOk"));
             Click(editor, "buttonEditScript");
             Assert.Contains("ScriptBasedEmailFilter", F<Label>(editor, "labelScriptFilter").Text);
             string script = test();
