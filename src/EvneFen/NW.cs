@@ -845,6 +845,9 @@ namespace EvneFen {
 			if (disposing) {
 				if (components != null)
 					components.Dispose();
+				// Mono's NotifyIcon(IContainer) does not join the container; a tray icon left to its
+				// finalizer stops the process from ending.
+				m_notifyicon1.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using A;
+using EmailParser.Helpers;
 using EmailParser.Logic.EmailSources;
 using EvneFen;
 using Xunit;
@@ -270,33 +271,42 @@ namespace EmailParser.Tests
             Assert.Single((Form[])w.UI(() => Application.OpenForms.OfType<NW>().ToArray()));
         }
 
-        // Started minimised to the tray: hidden, out of the taskbar, with the tray icon; a double
-        // click on the icon restores the window.
+        // Started minimised to the tray: hidden, out of the taskbar, with the tray icon. The tray
+        // menu's View starts a run (the worker, on the window's pipe) and restores the window; its
+        // Exit closes the window and its icon, ending the single-instance listener (started again
+        // here for the test window).
         [Fact]
-        public void StartMinimisedToTheTrayAndRestore()
+        public void StartMinimisedToTheTrayViewRunsAndRestoresExitCloses()
         {
             EmailParser.Properties.Settings.Default.StartMinimizedInSystemTray = true;
             Logger.MessageHandler windowLog = Logger.MessageCallback;
+            NW tray = null;
             try
             {
-                w.UI(() =>
+                NotifyIcon icon = (NotifyIcon)w.UI(() =>
                 {
-                    using (NW tray = new NW())
-                    {
-                        NotifyIcon icon = (NotifyIcon)StartedWindow.Get(tray, "m_notifyicon1");
-                        Assert.Equal(FormWindowState.Minimized, tray.WindowState);
-                        Assert.False(tray.ShowInTaskbar);
-                        Assert.True(icon.Visible);
-                        typeof(NW).GetMethod("notifyIcon1_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tray, new object[] { null, null });
-                        Assert.Equal(FormWindowState.Normal, tray.WindowState);
-                        Assert.True(tray.ShowInTaskbar);
-                        Assert.False(icon.Visible);
-                    }
-                    return null;
+                    tray = OpenedForms.Track(new NW());
+                    EmailParser.Properties.Settings.Default.StartMinimizedInSystemTray = false;
+                    Assert.Equal(FormWindowState.Minimized, tray.WindowState);
+                    Assert.False(tray.ShowInTaskbar);
+                    return StartedWindow.Get(tray, "m_notifyicon1");
                 });
+                Assert.True(icon.Visible);
+                w.UI(() => { ((ToolStripMenuItem)StartedWindow.Get(tray, "m_toolstrip_view_info")).PerformClick(); return null; });
+                StartedWindow.WaitFor(() => StartedWindow.Get(tray, "m_process") != null);
+                Assert.Equal("WORKER_ARGUMENT \"" + VS.settings_path() + "\" PipeToEmailParserUI", ((Process)StartedWindow.Get(tray, "m_process")).StartInfo.Arguments);
+                Assert.Equal(FormWindowState.Normal, (FormWindowState)w.UI(() => tray.WindowState));
+                Assert.True(tray.ShowInTaskbar);
+                Assert.False(icon.Visible);
+
+                w.UI(() => { ((ToolStripMenuItem)StartedWindow.Get(tray, "m_toolstrip_exit")).PerformClick(); return null; });
+                Assert.True(tray.IsDisposed);
+                // The icon goes with the window (under Mono its finalizer would keep the process).
+                Assert.Null(icon.Icon);
             }
             finally
             {
+                SingleInstance.start(w.Window.open_file_from_other_instance, w.Window.activate_from_other_instance, w.Window);
                 // The second window took the program's log for itself.
                 Logger.MessageCallback = windowLog;
                 EmailParser.Properties.Settings.Default.StartMinimizedInSystemTray = false;
