@@ -94,11 +94,23 @@ namespace MailBee.ImapMail
         }
 
         /// <summary>
-        /// Removes the flags from the message with this uid (the only action the callers ask for).
+        /// Adds or removes the flags of the message with this uid (the callers pass uids).
         /// </summary>
         public bool SetMessageFlags(string messageIndexSet, bool indexIsUid, SystemMessageFlags systemFlags, MessageFlagAction action)
         {
-            folder.RemoveFlags(UniqueId.Parse(messageIndexSet), (MessageFlags)systemFlags, true);
+            if (action == MessageFlagAction.Add)
+                folder.AddFlags(UniqueId.Parse(messageIndexSet), (MessageFlags)systemFlags, true);
+            else
+                folder.RemoveFlags(UniqueId.Parse(messageIndexSet), (MessageFlags)systemFlags, true);
+            return true;
+        }
+
+        /// <summary>
+        /// Removes the messages flagged as deleted from the selected folder.
+        /// </summary>
+        public bool Expunge()
+        {
+            folder.Expunge();
             return true;
         }
 
@@ -144,11 +156,13 @@ namespace MailBee.ImapMail
 
     public enum SystemMessageFlags
     {
-        Seen = (int)MessageFlags.Seen
+        Seen = (int)MessageFlags.Seen,
+        Deleted = (int)MessageFlags.Deleted
     }
 
     public enum MessageFlagAction
     {
+        Add,
         Remove
     }
 }

@@ -86,6 +86,16 @@ namespace MailBee.Pop3Mail
             return false;
         }
 
+        /// <summary>
+        /// Marks the message with this 1-based number as deleted; the server removes it when the
+        /// session ends (Disconnect).
+        /// </summary>
+        public bool DeleteMessage(int index)
+        {
+            client.DeleteMessage(index - 1);
+            return true;
+        }
+
         public bool Disconnect()
         {
             client.Disconnect(true);

@@ -199,7 +199,10 @@ namespace EmailParser.Tests
             VS.L(Path.Combine(dir, "config"), false, null);
             Logger.LogWriter = new StreamWriter(new MemoryStream());
 
-            Assert.ThrowsAny<Exception>(() => new OB().U());
+            // GetDbConnection hands back no connection, which GetOrCreateDb uses.
+            Exception stop = Record.Exception(() => new OB().U());
+            Assert.IsType<NullReferenceException>(stop);
+            Assert.Contains("GetOrCreateDb", stop.StackTrace);
 
             Assert.Equal("before\n", File.ReadAllText(txt));
         }

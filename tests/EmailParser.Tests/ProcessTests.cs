@@ -11,6 +11,7 @@ using System.Threading;
 using A;
 using EmailParser.Logic;
 using EmailParser.Logic.AutomatedProcesses;
+using EmailParser.Logic.EmailSources;
 using Microsoft.CSharp;
 using MySql.Data.MySqlClient;
 using OfficeOpenXml;
@@ -22,6 +23,7 @@ namespace EmailParser.Tests
     /// Each process runs through the base's wrapper, as the engine runs it, on a record built from
     /// .eml bytes with fields added as a parser adds them. Services listen on 127.0.0.1 only.
     /// </summary>
+    [Collection("VS")]
     public class ProcessTests : IDisposable
     {
         const string Eml = "From: Alice <alice@example.com>\r\nTo: orders@example.com\r\nSubject: Order 42\r\n" +
@@ -318,6 +320,26 @@ namespace EmailParser.Tests
             process.run_condition = condition;
             VS.automated_processes.Add(process);
             return process;
+        }
+
+        // The deleter finds its source through its input, as the engine's configuration joins them;
+        // the folder source deletes the e-mail's file (its uid).
+        [Fact]
+        public void EmailDeleterDeletesTheEmailAtItsFolderSource()
+        {
+            File.WriteAllText(Path_("a.eml"), Eml);
+            File.WriteAllText(Path_("b.eml"), Eml);
+            EmailSourceFileSystemFolder source = new EmailSourceFileSystemFolder { id = 9400, folder_path = dir };
+            VS.email_sources.Add(source);
+            try
+            {
+                EmailData email = Email();
+                email.Uid = "a.eml";
+                AutomatedProcessEmailDeleter deleter = new AutomatedProcessEmailDeleter { id = 9401, apply_to_output_from_id = 9400, run_condition = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser };
+                Assert.True(deleter.B(email, null, false));
+                Assert.Equal(new[] { "b.eml" }, Directory.GetFiles(dir).Select(Path.GetFileName));
+            }
+            finally { VS.email_sources.Remove(source); }
         }
 
         [Fact]

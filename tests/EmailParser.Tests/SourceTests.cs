@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Mail;
 using System.Text;
 using A;
 using EmailParser.Logic;
 using EmailParser.Logic.EmailSources;
+using MailKit;
 using MailKit.Net.Imap;
+using MailKit.Net.Pop3;
 using MailKit.Security;
 using MimeKit;
 using Xunit;
@@ -21,7 +24,10 @@ namespace EmailParser.Tests
     // connection, and the first store access throws. In the engine's order that is C
     // (GetOrCreateDb, EmailSourceBase.cs:115); the fetch D goes on up to the uids already stored
     // (get_all_mail_source_messages_uids -> SearchEmails), after the source has read its server,
-    // folder or files. These tests run the sources that far.
+    // folder or files. These tests run the sources that far, then show the mail the source reads
+    // through its Send Test or by deleting one e-mail at the source by its uid. They share the
+    // configuration store and the log with the "VS" collection.
+    [Collection("VS")]
     public class SourceTests
     {
         const string Password = "eptest";
@@ -45,6 +51,29 @@ namespace EmailParser.Tests
                 client.Disconnect(true);
             }
             return user;
+        }
+
+        // The subjects left in the mailbox's INBOX.
+        static string[] Subjects(string user)
+        {
+            using (ImapClient client = new ImapClient())
+            {
+                client.Connect("127.0.0.1", 10143, SecureSocketOptions.None);
+                client.Authenticate(user, Password);
+                client.Inbox.Open(FolderAccess.ReadOnly);
+                return client.Inbox.Fetch(0, -1, MessageSummaryItems.Envelope).Select(m => m.Envelope.Subject).ToArray();
+            }
+        }
+
+        // The lines logged while the action runs.
+        static List<string> Logged(Action action)
+        {
+            List<string> lines = new List<string>();
+            Logger.MessageHandler handler = s => { lock (lines) lines.Add(s); };
+            Logger.MessageCallback += handler;
+            try { action(); }
+            finally { Logger.MessageCallback -= handler; }
+            return lines;
         }
 
         static string TempFolder()
@@ -87,11 +116,14 @@ namespace EmailParser.Tests
         }
 
         [Fact]
-        public void ImapSourceReadsTheFolderAndAWrongPasswordGivesTheLoginError()
+        public void ImapSourceReadsTheFolderDeletesAnEmailByItsUidAndAWrongPasswordGivesTheLoginError()
         {
             string user = MailboxWithTwoMessages();
             EmailSourceIMAP source = new EmailSourceIMAP { id = 9301, server_address = "127.0.0.1", server_port = 10143, user_name = user, password = Password, inbox_imap_folder = "INBOX" };
             AssertFetchStopsAtTheStore(source);
+            // Deleted at the source by its uid (the first message of a new mailbox has uid 1).
+            source.delete_emails(new EmailData { Uid = "1" });
+            Assert.Equal(new[] { "Second" }, Subjects(user));
             Assert.Contains("INBOX", source.GetServerMailboxStructure());
 
             source.password = "wrong";
@@ -101,29 +133,39 @@ namespace EmailParser.Tests
         }
 
         [Fact]
-        public void PopSourceReadsTheMailbox()
+        public void PopSourceReadsTheMailboxAndDeletesAnEmailByItsUid()
         {
-            EmailSourcePOP source = new EmailSourcePOP { id = 9302, server_address = "127.0.0.1", server_port = 10110, user_name = MailboxWithTwoMessages(), password = Password };
+            string user = MailboxWithTwoMessages(), uid;
+            EmailSourcePOP source = new EmailSourcePOP { id = 9302, server_address = "127.0.0.1", server_port = 10110, user_name = user, password = Password };
             AssertFetchStopsAtTheStore(source);
+            using (Pop3Client client = new Pop3Client())
+            {
+                client.Connect("127.0.0.1", 10110, SecureSocketOptions.None);
+                client.Authenticate(user, Password);
+                uid = client.GetMessageUid(0);
+            }
+            source.delete_emails(new EmailData { Uid = uid });
+            Assert.Equal(new[] { "Second" }, Subjects(user));
+            Assert.Equal("Email could not be found on the server.", Record.Exception(() => source.delete_emails(new EmailData { Uid = uid })).Message);
         }
 
         [Fact]
         public void FolderSourceReadsTheEmlFiles()
         {
             string folder = TempFolder();
-            string empty = TempFolder();
             try
             {
                 File.WriteAllBytes(Path.Combine(folder, "a.eml"), Eml("First"));
                 File.WriteAllBytes(Path.Combine(folder, "b.eml"), Eml("Second"));
-                AssertFetchStopsAtTheStore(new EmailSourceFileSystemFolder { id = 9303, folder_path = folder });
-                AssertFetchStopsAtTheStore(new EmailSourceFileSystemFolder { id = 9304, folder_path = empty });
-                Assert.IsType<DirectoryNotFoundException>(Record.Exception(() => new EmailSourceFileSystemFolder { folder_path = Path.Combine(empty, "none") }.D()));
+                EmailSourceFileSystemFolder source = new EmailSourceFileSystemFolder { id = 9303, folder_path = folder };
+                AssertFetchStopsAtTheStore(source);
+                // The source editor's Send Test counts the e-mail files.
+                Assert.Contains("2 email file(s) in " + folder, Logged(source.TestConnection));
+                Assert.IsType<DirectoryNotFoundException>(Record.Exception(() => new EmailSourceFileSystemFolder { folder_path = Path.Combine(folder, "none") }.D()));
             }
             finally
             {
                 Directory.Delete(folder, true);
-                Directory.Delete(empty, true);
             }
         }
 

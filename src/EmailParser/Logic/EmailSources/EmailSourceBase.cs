@@ -247,6 +247,11 @@ namespace EmailParser.Logic.EmailSources
         /// </summary>
         public abstract void Requeue(EmailMessage email_source);
 
+        /// <summary>
+        /// Removes the email from the source it came from, found by its uid.
+        /// </summary>
+        public abstract void delete_emails(EmailMessage email);
+
         public void ResetStaleItems() => ResetIsProcessedStatuses();
 
         public abstract void ProcessEmails();
@@ -762,7 +767,6 @@ namespace EmailParser.Logic.EmailSources
         public virtual SqlCeConnection J() => GetDbConnection();
         public List<String> T() => GetDbTables();
         public void E() => FinishFetcher();
-        public void delete_emails(EmailMessage email) => SetIsProcessed(new List<String> { email.Uid });
         protected String[] get_all_mail_source_messages_uids() => SearchEmails(new EmailWhereCondition(), new DoWorkEventArgs(null), new BackgroundWorker()).ToArray();
         protected String[] GetProcessedUIDs() => get_all_mail_source_messages_uids();
         protected void ProcessAttachments(EmailMessage email_source, MailMessage mail_message) => AddAttachmentContentToBody(email_source, mail_message);

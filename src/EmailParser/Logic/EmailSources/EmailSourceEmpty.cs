@@ -11,6 +11,7 @@ namespace EmailParser.Logic.EmailSources
         public override void ProcessEmails() { }
         public override void TestConnection() { }
         public override void Requeue(SendToMailSource stms) { }
+        public override void delete_emails(SendToMailSource stms) { }
         public override void FinishFetcher() { }
     }
 }

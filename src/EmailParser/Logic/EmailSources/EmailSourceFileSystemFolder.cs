@@ -58,6 +58,12 @@ namespace EmailParser.Logic.EmailSources
             logTB.debug("Set email as read -- N/A");
         }
 
+        public override void delete_emails(SendToMailSource stms)
+        {
+            logTB.debug("Deleting " + stms.Uid + " from " + folder_path);
+            File.Delete(Path.Combine(folder_path, stms.Uid));
+        }
+
         public override void FinishFetcher() { }
     }
 }

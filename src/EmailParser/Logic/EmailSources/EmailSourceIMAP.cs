@@ -240,6 +240,30 @@ namespace EmailParser.Logic.EmailSources
         
         public override void Requeue(SendToMailSource stms)
         {
+            select_inbox_folder();
+            logTB.debug("Setting the \\Seen flag on the message to false");
+            bool cc = imap_interface.SetMessageFlags(stms.Uid, true, SystemMessageFlags.Seen, MessageFlagAction.Remove);
+            bool dd = imap_interface.Close();
+            logTB.debug("Test successful");
+            if (imap_interface.IsConnected)
+            {
+                bool ff = imap_interface.Disconnect();
+            }
+            logTB.debug("");
+        }
+
+        public override void delete_emails(SendToMailSource stms)
+        {
+            select_inbox_folder();
+            logTB.debug("Deleting the message");
+            imap_interface.SetMessageFlags(stms.Uid, true, SystemMessageFlags.Deleted, MessageFlagAction.Add);
+            imap_interface.Expunge();
+            imap_interface.Close();
+            imap_interface.Disconnect();
+        }
+
+        private void select_inbox_folder()
+        {
             if (secure_connection == true)
             {
                 imap_interface.SslMode = SslStartupMode.OnConnect;
@@ -255,15 +279,6 @@ namespace EmailParser.Logic.EmailSources
             logTB.debug("Selecting IMAP folder " + inbox_imap_folder);
 
             bool jj = imap_interface.SelectFolder(inbox_imap_folder);
-            logTB.debug("Setting the \\Seen flag on the message to false");
-            bool cc = imap_interface.SetMessageFlags(stms.Uid, true, SystemMessageFlags.Seen, MessageFlagAction.Remove);
-            bool dd = imap_interface.Close();
-            logTB.debug("Test successful");
-            if (imap_interface.IsConnected)
-            {
-                bool ff = imap_interface.Disconnect();
-            }
-            logTB.debug("");
         }
 
         public override void FinishFetcher() { if (imap_interface.IsConnected) imap_interface.Disconnect(); }

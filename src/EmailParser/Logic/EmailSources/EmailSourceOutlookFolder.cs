@@ -201,6 +201,11 @@ namespace EmailParser.Logic.EmailSources
             logTB.debug("Set email as read -- N/A");
         }
 
+        public override void delete_emails(SendToMailSource stms)
+        {
+            logTB.debug("Delete email -- N/A");
+        }
+
         public override void FinishFetcher() { if (pst_reader != null) pst_reader.Close(); }
         public List<HS<String, int>> GetSubFolders() => get_predefined_folders();
 

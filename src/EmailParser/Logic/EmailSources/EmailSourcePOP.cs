@@ -194,6 +194,24 @@ namespace EmailParser.Logic.EmailSources
 		public override void Requeue(EmailContainer email_con)
 		{
 			Logging.Log("Trying to set the email read flag...");
+			int msg_index = find_message(email_con);
+			bool result2 = pop_interface.MarkMessageAsRead(msg_index);
+			// The session is closed after each mark, so the next call reconnects.
+			bool result3 = pop_interface.Disconnect();
+		}
+
+		/// <summary>
+		/// Marks the message for deletion; the server deletes it when the session ends.
+		/// </summary>
+		public override void delete_emails(EmailContainer email_con)
+		{
+			Logging.Log("Deleting the email...");
+			bool result = pop_interface.DeleteMessage(find_message(email_con));
+			result = pop_interface.Disconnect();
+		}
+
+		private int find_message(EmailContainer email_con)
+		{
 			pop_interface.InboxPreloadOptions = Pop3InboxPreloadOptions.Uidl;
 			if (secure_connection)
 				pop_interface.SslMode = SslStartupMode.OnConnect;
@@ -222,9 +240,7 @@ namespace EmailParser.Logic.EmailSources
 			{
 				throw (new AppException("Email could not be found on the server."));
 			}
-			bool result2 = pop_interface.MarkMessageAsRead(msg_index);
-			// The session is closed after each mark, so the next call reconnects.
-			bool result3 = pop_interface.Disconnect();
+			return msg_index;
 		}
 
 		public override void FinishFetcher() { if (pop_interface.IsConnected) pop_interface.Disconnect(); }
