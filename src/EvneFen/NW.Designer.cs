@@ -252,6 +252,7 @@ namespace EvneFen {
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "EvneFen";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormCloseQuery);
+			this.Resize += new System.EventHandler(this.NW_Resize);
 			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.NW_DragDrop);
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.NW_DragEnter);
 			this.contextMenuStrip1.ResumeLayout(false);

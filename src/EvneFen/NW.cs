@@ -611,6 +611,17 @@ namespace EvneFen {
 			ShowInTaskbar = true;
 		}
 
+		/// <summary>
+		/// With "minimise to tray" set, a minimised window goes to the tray as at a minimised start.
+		/// </summary>
+		private void NW_Resize(object sender, EventArgs e) {
+			if (global::EmailParser.Properties.Settings.Default.MinimizeToSystemTray && WindowState == FormWindowState.Minimized) {
+				ShowInTaskbar = false;
+				m_notifyicon1.Visible = true;
+				Hide();
+			}
+		}
+
 		private void exitToolStripMenuItem1_Click(object sender, EventArgs e) {
 			run_now(null, null);
 			notifyIcon1_DoubleClick(null, null);

@@ -313,6 +313,37 @@ namespace EmailParser.Tests
             }
         }
 
+        // With "minimise to tray" set, minimising the window hides it to the tray; the icon's
+        // double click brings it back. Only a window manager minimises a window: openbox runs for
+        // this test (.ci/run installs it; no other test runs beside this collection).
+        [Fact]
+        public void MinimiseToTrayHidesTheWindowAndTheIconRestoresIt()
+        {
+            EmailParser.Properties.Settings.Default.MinimizeToSystemTray = true;
+            Process wm = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false });
+            try
+            {
+                NotifyIcon icon = (NotifyIcon)StartedWindow.Get(w.Window, "m_notifyicon1");
+                StartedWindow.WaitFor(() => (bool)w.UI(() =>
+                {
+                    w.Window.WindowState = FormWindowState.Minimized;
+                    return !w.Window.Visible;
+                }));
+                Assert.False(w.Window.ShowInTaskbar);
+                Assert.True(icon.Visible);
+                w.Click("notifyIcon1_DoubleClick");
+                StartedWindow.WaitFor(() => (bool)w.UI(() => w.Window.Visible && w.Window.WindowState == FormWindowState.Normal));
+                Assert.True(w.Window.ShowInTaskbar);
+                Assert.False(icon.Visible);
+            }
+            finally
+            {
+                wm.Kill();
+                wm.WaitForExit();
+                EmailParser.Properties.Settings.Default.MinimizeToSystemTray = false;
+            }
+        }
+
         // The Register button opens the licence dialog (an unregistered copy sees the button).
         [Fact]
         public void RegisterButtonOpensTheLicenceDialog()
