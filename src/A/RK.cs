@@ -194,6 +194,15 @@ namespace A
                     excelUpdatePage.FromAutomatedProcess(loaded as AutomatedProcessExcelUpdate);
                 page = excelUpdatePage;
             }
+            else if (type == typeof(AutomatedProcessExcelDelete))
+            {
+                AutomatedProcessExcelUpdateUI excelDeletePage = new AutomatedProcessExcelUpdateUI();
+                excelDeletePage.HostForm = this;
+                excelDeletePage.ShowAsDelete();
+                if (loaded != null)
+                    excelDeletePage.FromAutomatedProcess(loaded as AutomatedProcessExcelDelete);
+                page = excelDeletePage;
+            }
             else if (type == typeof(AutomatedProcessMsSQL))
             {
                 AutomatedProcessMsSqlControl msSqlPage = new AutomatedProcessMsSqlControl();
@@ -266,6 +275,8 @@ namespace A
                 return ((FB)page).I();
             if (page is AutomatedProcessExcelFindUI)
                 return ((AutomatedProcessExcelFindUI)page).ToAutomatedProcess();
+            if (page is AutomatedProcessExcelUpdateUI && type == typeof(AutomatedProcessExcelDelete))
+                return ((AutomatedProcessExcelUpdateUI)page).ToAutomatedProcessDelete();
             if (page is AutomatedProcessExcelUpdateUI)
                 return ((AutomatedProcessExcelUpdateUI)page).ToAutomatedProcess();
             if (page is AutomatedProcessMsSqlControl)

@@ -125,6 +125,24 @@ namespace EmailParser.Tests
             }
         }
 
+        // The type list has no Excel Delete entry (nor Find, Read or Update): an Excel Delete
+        // process of the configuration opens on the Excel Update page, without its column and
+        // value, and is changed and saved there.
+        [Fact]
+        public void ExcelDeleteIsEditedOnItsPage()
+        {
+            AutomatedProcessExcelDelete process = new AutomatedProcessExcelDelete { name = "n", run_condition = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser, apply_to_output_from_id = 2, excel_file_path = "orders.xlsx", excel_sheet_name = "Orders", key = "[[order]]" };
+            string[] boxes = { "textBoxFile", "textBoxWorksheet", "textBoxKey" };
+            using (RK editor = new RK(process))
+            {
+                Assert.Equal(new[] { "orders.xlsx", "Orders", "[[order]]" }, boxes.Select(box => Get<TextBox>(Page(editor), box).Text));
+                Get<TextBox>(Page(editor), "textBoxKey").Text = "[[customer]]";
+                Save(editor);
+                AutomatedProcessExcelDelete saved = Assert.IsType<AutomatedProcessExcelDelete>(editor.U);
+                Assert.Equal(new[] { "orders.xlsx", "Orders", "[[customer]]" }, new[] { saved.excel_file_path, saved.excel_sheet_name, saved.key });
+            }
+        }
+
         // The main window's left panel adds, edits and deletes processes with RK and saves the
         // configuration where the window keeps it; the next run loads it and uses the edited one.
         [Fact]

@@ -52,6 +52,26 @@ namespace EmailParser.Logic.AutomatedProcesses
         }
 
         /// <summary>
+        /// A delete task uses the workbook, worksheet and key; the column and value are hidden.
+        /// </summary>
+        public void ShowAsDelete()
+        {
+            labelColumn.Visible = numericUpDownColumn.Visible = labelValue.Visible = textBoxValue.Visible = false;
+        }
+
+        public AutomatedProcessExcelDelete ToAutomatedProcessDelete()
+        {
+            return new AutomatedProcessExcelDelete() { excel_file_path = textBoxFile.Text, excel_sheet_name = textBoxWorksheet.Text, key = textBoxKey.Text };
+        }
+
+        public void FromAutomatedProcess(AutomatedProcessExcelDelete process)
+        {
+            textBoxFile.Text = process.excel_file_path;
+            textBoxWorksheet.Text = process.excel_sheet_name;
+            textBoxKey.Text = process.key;
+        }
+
+        /// <summary>
         /// Designer components are released only on the Dispose() path. When disposing is false,
         /// managed objects must not be touched.
         /// </summary>
