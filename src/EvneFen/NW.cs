@@ -613,10 +613,12 @@ namespace EvneFen {
 
 		/// <summary>
 		/// With "minimise to tray" set, a minimised window goes to the tray as at a minimised start.
+		/// Hidden, it is out of the taskbar; ShowInTaskbar stays, as changing it makes Mono recreate
+		/// the window, which then draws blank when restored. While the icon shows, the window is
+		/// being restored from the tray (Mono resizes it still minimised on Show).
 		/// </summary>
 		private void NW_Resize(object sender, EventArgs e) {
-			if (global::EmailParser.Properties.Settings.Default.MinimizeToSystemTray && WindowState == FormWindowState.Minimized) {
-				ShowInTaskbar = false;
+			if (global::EmailParser.Properties.Settings.Default.MinimizeToSystemTray && WindowState == FormWindowState.Minimized && !m_notifyicon1.Visible) {
 				m_notifyicon1.Visible = true;
 				Hide();
 			}

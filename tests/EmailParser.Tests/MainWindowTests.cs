@@ -324,16 +324,16 @@ namespace EmailParser.Tests
             try
             {
                 NotifyIcon icon = (NotifyIcon)StartedWindow.Get(w.Window, "m_notifyicon1");
+                // Asked again until openbox has started and minimises it.
                 StartedWindow.WaitFor(() => (bool)w.UI(() =>
                 {
-                    w.Window.WindowState = FormWindowState.Minimized;
+                    if (w.Window.Visible)
+                        w.Window.WindowState = FormWindowState.Minimized;
                     return !w.Window.Visible;
                 }));
-                Assert.False(w.Window.ShowInTaskbar);
                 Assert.True(icon.Visible);
                 w.Click("notifyIcon1_DoubleClick");
                 StartedWindow.WaitFor(() => (bool)w.UI(() => w.Window.Visible && w.Window.WindowState == FormWindowState.Normal));
-                Assert.True(w.Window.ShowInTaskbar);
                 Assert.False(icon.Visible);
             }
             finally
