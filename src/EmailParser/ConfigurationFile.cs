@@ -48,6 +48,26 @@ namespace EmailParser
             paramsBase2.Img = listImages.Images[PluginImages.PLUGIN_DEFAULT];
             int excelBaseId = editor.Tabs.AppendTab( paramsBase2 );
 
+            ParamsBase paramsBase26 = new ParamsBase();
+            paramsBase26.Name = AutomatedProcessTypes.EXCEL_FIND;
+            paramsBase26.Img = listImages.Images[PluginImages.PLUGIN_DEFAULT];
+            editor.Tabs.AppendTab(paramsBase26);
+
+            ParamsBase paramsBase27 = new ParamsBase();
+            paramsBase27.Name = AutomatedProcessTypes.EXCEL_READ;
+            paramsBase27.Img = listImages.Images[PluginImages.PLUGIN_DEFAULT];
+            editor.Tabs.AppendTab(paramsBase27);
+
+            ParamsBase paramsBase28 = new ParamsBase();
+            paramsBase28.Name = AutomatedProcessTypes.EXCEL_UPDATE;
+            paramsBase28.Img = listImages.Images[PluginImages.PLUGIN_DEFAULT];
+            editor.Tabs.AppendTab(paramsBase28);
+
+            ParamsBase paramsBase29 = new ParamsBase();
+            paramsBase29.Name = AutomatedProcessTypes.EXCEL_DELETE;
+            paramsBase29.Img = listImages.Images[PluginImages.PLUGIN_DEFAULT];
+            editor.Tabs.AppendTab(paramsBase29);
+
             //----------------------------------------
             ParamsBase paramsBase3 = new ParamsBase();
             // Spacer and title that open the database group: SQL Server, MySQL and ODBC.

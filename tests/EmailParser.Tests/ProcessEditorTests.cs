@@ -71,6 +71,10 @@ namespace EmailParser.Tests
             Dictionary<Type, Func<AutomatedProcessBase, string>> setting = new Dictionary<Type, Func<AutomatedProcessBase, string>>
             {
                 { typeof(AutomatedProcessExcel), p => ((AutomatedProcessExcel)p).excel_file_path + string.Join(",", ((AutomatedProcessExcel)p).columns) },
+                { typeof(AutomatedProcessExcelFind), p => ((AutomatedProcessExcelFind)p).excel_file_path },
+                { typeof(AutomatedProcessExcelRead), p => ((AutomatedProcessExcelRead)p).excel_file_path },
+                { typeof(AutomatedProcessExcelUpdate), p => ((AutomatedProcessExcelUpdate)p).excel_file_path },
+                { typeof(AutomatedProcessExcelDelete), p => ((AutomatedProcessExcelDelete)p).excel_file_path },
                 { typeof(AutomatedProcessMsSQL), p => ((AutomatedProcessMsSQL)p).connection_string },
                 { typeof(AutomatedProcessMySQL), p => ((AutomatedProcessMySQL)p).server_address },
                 { typeof(AutomatedProcessODBC), p => ((AutomatedProcessODBC)p).sql_statement + ((AutomatedProcessODBC)p).odbc_dsn },
@@ -125,9 +129,8 @@ namespace EmailParser.Tests
             }
         }
 
-        // The type list has no Excel Delete entry (nor Find, Read or Update): an Excel Delete
-        // process of the configuration opens on the Excel Update page, without its column and
-        // value, and is changed and saved there.
+        // An Excel Delete process of the configuration opens on the Excel Update page, without
+        // its column and value, and is changed and saved there.
         [Fact]
         public void ExcelDeleteIsEditedOnItsPage()
         {
