@@ -137,7 +137,8 @@ namespace A
 
         private void _MarkWizardDirty(object sender, EventArgs e)
         {
-            this.Controller.V(sender as System.Windows.Forms.Control, "SQL Statement");
+            if (this.Controller != null)
+                this.Controller.V(sender as System.Windows.Forms.Control, "SQL Statement");
         }
 
         protected override void Dispose(bool disposing)
