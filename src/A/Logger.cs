@@ -114,12 +114,20 @@ namespace A
 
 		public static void LogTimeTableSaved(int count)
 		{
+			if (Logger.LogWriter == null)
+			{
+				return;
+			}
 			Logger.LogWriter.Write("\r\n* Time Table Saved: " + count.ToString());
 			Logger.LogWriter.Flush();
 		}
 
 		public static void LogExportingEmail(int number, string name)
 		{
+			if (Logger.LogWriter == null)
+			{
+				return;
+			}
 			Logger.LogWriter.Write("\r\n* Exporting Email " + number.ToString() + ", " + name);
 			Logger.LogWriter.Flush();
 		}
