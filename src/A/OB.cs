@@ -205,8 +205,9 @@ namespace A {
             // Materialised with ToList before running, so the process list is fixed while
             // processes run.
             IEnumerator<EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase> processes = VS.Y.Where(process =>
-                process.run_condition == EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase.RunCondition.WhenEmailsAreAvailableFromThisEmailSource
-                || process.run_condition == EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser).ToList().GetEnumerator();
+                (process.run_condition == EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase.RunCondition.WhenEmailsAreAvailableFromThisEmailSource
+                || process.run_condition == EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser)
+                && process.enabled).ToList().GetEnumerator();
             while (processes.MoveNext())
             {
                 EmailParser.Logic.AutomatedProcesses.AutomatedProcessBase process = processes.Current;
