@@ -66,12 +66,12 @@ namespace A
         }
 
         /// <summary>
-        /// Serializes only the modulus and exponent held by the base key.
+        /// Serializes only the modulus and the public exponent.
         /// </summary>
         internal byte[] ToPublicBytes()
         {
             byte[] modulusBytes = this.W.DK();
-            byte[] exponentBytes = this.Y.DK();
+            byte[] exponentBytes = this.publicExponent.DK();
             // Seven fixed bytes cover the tag, the size and two fields.
             byte[] retVal = new byte[modulusBytes.Length + exponentBytes.Length + 7];
             // Tag 0 sends this blob to VP.N instead of Parse.
@@ -97,7 +97,7 @@ namespace A
             byte[] dpBytes = VP.Z(input, ref index);
             byte[] dqBytes = VP.Z(input, ref index);
             byte[] inverseQBytes = VP.Z(input, ref index);
-            return new RsaPrivateKey(new ED(1, first), new ED(1, second), new ED(1, third), new ED(1, pBytes), new ED(1, qBytes), new ED(1, dpBytes), new ED(1, dqBytes), new ED(1, inverseQBytes));
+            return new RsaPrivateKey(new ED(1, first), new ED(1, third), new ED(1, second), new ED(1, pBytes), new ED(1, qBytes), new ED(1, dpBytes), new ED(1, dqBytes), new ED(1, inverseQBytes));
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace A
                 byte[] privateExponent = new byte[blockSize];
                 // If the blob stops before the private exponent, that exponent is left as all-zero
                 // bytes and no error is raised.
-                if (index + blockSize + offset <= input.Length)
+                if (index + blockSize <= input.Length)
                 {
                     Buffer.BlockCopy(input, index, privateExponent, 0, blockSize);
                     Array.Reverse(privateExponent);
