@@ -188,7 +188,12 @@ namespace EmailParser
 
                     // give the user a moment to finish typing
                     Thread.Sleep(1000);
-                    FieldBase.ParseResult result = fieldSettings.Parse(tbTestEmail.Text);
+                    string testText = null;
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        testText = tbTestEmail.Text;
+                    });
+                    FieldBase.ParseResult result = fieldSettings.Parse(testText);
 
                     switch (result.result_type)
                     {
