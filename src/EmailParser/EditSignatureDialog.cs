@@ -107,9 +107,16 @@ namespace EmailParser
 
         private void bwImportConfiguration_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The flag set by Cancel decides the outcome: cancelled closes at once, otherwise the
-            // form shows completion and closes after the timer fires.
-            if (!_fromTextFile)
+            // An error is shown and then closes the form; otherwise the flag set by Cancel decides
+            // the outcome: cancelled closes at once, otherwise the form shows completion and
+            // closes after the timer fires.
+            if (e.Error != null)
+            {
+                lblSelectedMailbox.Text = "Save failed";
+                MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.Close();
+            }
+            else if (!_fromTextFile)
             {
                 ptbProgressBar.Value = 100;
                 lblSelectedMailbox.Text = "Saved Configuration";
