@@ -136,9 +136,7 @@ namespace EmailParser
                     {
                         cmd.Parameters.Add("@uid", data_uid);
                         cmd.Parameters.Add("@events", events);
-                        cmd.Parameters.Add("@index_on_server", index_on_server);
                         cmd.Parameters.Add("@is_processed", false);
-                        cmd.Parameters.Add("@received_date_time", false);
 
 
                         // from
@@ -195,7 +193,7 @@ namespace EmailParser
                     // The in-memory fields hold the clamped dates, so they match what was written
                     // to the table.
                     this.Uid = data_uid;
-                    this.index_on_server = index_on_server;
+                    this.index_on_server = index_on_server_local;
                     this.is_processed = false;
                     this.received_date_time = received;
                     this.sent_date_time = date;
