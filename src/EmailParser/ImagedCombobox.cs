@@ -147,9 +147,9 @@ namespace EmailParser
 			if (e.Index == -1)  //cursor is in the edit box
 				return;
 
-			// Items are painted only while the list is open; the closed box gets no custom
-			// drawing.
-			if (!cmbImages.DroppedDown)
+			// Items are painted while the list is open, and the closed box paints the selected
+			// item in its edit portion.
+			if (!cmbImages.DroppedDown && (e.State & System.Windows.Forms.DrawItemState.ComboBoxEdit) != System.Windows.Forms.DrawItemState.ComboBoxEdit)
 				return;
 
 			// Cast to get the data
@@ -251,7 +251,7 @@ namespace EmailParser
 			// is still notified. With lastSelectedIndex at -1 the selection is cleared.
 			if ((cmbImages.Items[cmbImages.SelectedIndex] as ImageComboData).IsHeader)
 			{
-				cmbImages.SelectedIndex = this.lastSelectedIndex;
+				cmbImages.SelectedIndex = (this.lastSelectedIndex < cmbImages.Items.Count) ? this.lastSelectedIndex : -1;
 				if (selectionChangeHandler != null)
 				{
 					selectionChangeHandler();
