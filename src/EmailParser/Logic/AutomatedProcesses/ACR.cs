@@ -788,11 +788,12 @@ namespace EmailParser.Logic.AutomatedProcesses {
             }
             AppForm.current_logic.WriteToLog("Opening connection to MySQL database.");
             connection = new SqlConnection();
-            connection.ConnectionString = connection_string_parsed;
-            connection.Open();
-            AppForm.current_logic.WriteToLog("Opened.");
-            command = new SqlCommand();
-            string query = sql_sentence.Replace(Localization.Current.GetString("quote_of_text1"), "").Replace(Localization.Current.GetString("quote_of_text2"), "");
+            try {
+                connection.ConnectionString = connection_string_parsed;
+                connection.Open();
+                AppForm.current_logic.WriteToLog("Opened.");
+                command = new SqlCommand();
+                string query = sql_sentence.Replace(Localization.Current.GetString("quote_of_text1"), "").Replace(Localization.Current.GetString("quote_of_text2"), "");
                 string expanded = new Regex("\\{\\{.*?\\}\\}").Replace(query, M =>
                 {
                     return create_parameter(command, M.Value.Replace("{{", "").Replace("}}", ""), email.fields);
@@ -836,10 +837,13 @@ namespace EmailParser.Logic.AutomatedProcesses {
                 else {
                     int rows_affected = command.ExecuteNonQuery();
                 }
+                return true;
+            }
+            finally {
                 if (connection != null) {
                     connection.Close();
                 }
-                return true;
+            }
         }
 
         private bool contains(string hay, string needle, StringComparison SC) {
