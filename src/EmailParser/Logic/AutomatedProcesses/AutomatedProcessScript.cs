@@ -73,7 +73,7 @@ namespace EmailParser.Logic.AutomatedProcesses
 										Tools.Log("", Tools.MessageType.table_extracted_fields, new_fields, null);
 									}
 
-                                    return true;
+                                    return success;
                                 }
                                 catch (Exception ex)
                                 {
