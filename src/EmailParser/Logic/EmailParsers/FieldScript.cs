@@ -16,6 +16,8 @@ namespace EmailParser.Logic.EmailParsers
         #region Declarations
         public string script;
         public List<string> referenced_assemblies = new List<string>();
+        [NonSerialized]
+        private Tuple<string, Assembly> compiled_cache;
         #endregion
 
         #region Constructor
@@ -34,7 +36,17 @@ namespace EmailParser.Logic.EmailParsers
             ParseResult result = new ParseResult();
             try
             {
-                Assembly compiled_assembly = this.CompileScriptIntoAssembly(script);
+                Tuple<string, Assembly> cache = compiled_cache;
+                Assembly compiled_assembly;
+                if (cache != null && cache.Item1 == script)
+                {
+                    compiled_assembly = cache.Item2;
+                }
+                else
+                {
+                    compiled_assembly = this.CompileScriptIntoAssembly(script);
+                    compiled_cache = new Tuple<string, Assembly>(script, compiled_assembly);
+                }
                 if (compiled_assembly == null)
                 {                   
                     result.result = ParseResult.ResultType.Error;
