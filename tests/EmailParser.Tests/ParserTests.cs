@@ -96,10 +96,14 @@ namespace EmailParser.Tests
                 new FieldStartsWithContinuesUntil { field_name = "by_text", field_from = FieldBase.Body_FieldName,
                     start_delimiter = "Total: ", end_delimiter_type = FieldStartsWithContinuesUntil.DelimiterType.any_of_these_chars, end_delimiter = " " },
                 new FieldStartsWithContinuesUntil { field_name = "by_position", field_from = FieldBase.Body_FieldName,
-                    start_delimiter_type = FieldStartsWithContinuesUntil.DelimiterType.specific_position, start_line_pos = 4, start_char_pos = 7 });
+                    start_delimiter_type = FieldStartsWithContinuesUntil.DelimiterType.specific_position, start_line_pos = 4, start_char_pos = 7 },
+                new FieldStartsWithContinuesUntil { field_name = "to_line_end", field_from = FieldBase.Body_FieldName, start_delimiter = "Invoice: " },
+                new FieldStartsWithContinuesUntil { field_name = "nothing_before_line_end", field_from = FieldBase.Body_FieldName, start_delimiter = "customer," });
 
             Assert.Equal("99.50", fields["by_text"]);
             Assert.Equal("AB-123", fields["by_position"]);
+            Assert.Equal("4711", fields["to_line_end"]);
+            Assert.Equal("", fields["nothing_before_line_end"]);
         }
 
         // A script field compiles the C# script with CodeDom and runs its ScriptBasedParser. The

@@ -168,7 +168,7 @@ namespace EmailParser.Logic.EmailParsers
                     char[] char_separator_array = new char[2];
                     char_separator_array[0] = '\r';
                     char_separator_array[1] = '\n';
-                    my_position.start = email_body.IndexOfAny(char_separator_array, first_character + 1);
+                    my_position.start = email_body.IndexOfAny(char_separator_array, first_character);
                     if(my_position.start < 0)
                     {
                         my_position.start = email_body.Length;
