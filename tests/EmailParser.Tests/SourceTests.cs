@@ -259,6 +259,10 @@ namespace EmailParser.Tests
                 EmailFilter combined = new EmailFilter { apply_additional_filters = true, ids_of_additional_filters = { 9312, 9313 }, additional_filters_condition = condition.Key };
                 Assert.Equal(condition.Value, Passes(email, combined, passing, blocking));
             }
+
+            // A filter that lists a deleted filter or itself is decided by the filters that remain.
+            EmailFilter listingItself = new EmailFilter { apply_additional_filters = true, ids_of_additional_filters = { 9399, 9311, 9312 }, additional_filters_condition = EmailFilter.AdditionalFilterCondition.Must_pass_any_of_the_following_filters };
+            Assert.True(Passes(email, listingItself, new EmailFilter { apply_subject = true, subject = "invoice" }));
         }
 
         // CodeDom's C# compiler builds the script's ScriptBasedEmailFilter and it decides. Through

@@ -141,7 +141,7 @@ namespace EmailParser.Logic.EmailSources
             var o = EmailParserFunctions.GetSqlObjectByDatabaseId(filters_email_from_the_email_source_id);
             // Only objects whose direct base type is EmailSourceBase are accepted, so a source two
             // levels down the hierarchy makes this filter return without filtering.
-            if (o.GetType().BaseType == typeof(EmailSourceBase))
+            if (o != null && o.GetType().BaseType == typeof(EmailSourceBase))
                 email_source = o as EmailSourceBase;
             else
                 return;
@@ -151,6 +151,8 @@ namespace EmailParser.Logic.EmailSources
             if (input_email == null)
                 return;
 
+            this.has_been_run = true;
+
             // The referenced filters run before this one so that their output fields describe the
             // current email by the time Filter compares them.
             foreach (var filter_id in this.ids_of_additional_filters)
@@ -158,7 +160,7 @@ namespace EmailParser.Logic.EmailSources
                 var o2 = EmailParserFunctions.GetSqlObjectByDatabaseId(filter_id);
                 // This is an exact type match, so subclasses of EmailFilter are skipped here and
                 // again in Filter.
-                if (o2.GetType() != typeof(EmailFilter))
+                if (o2 == null || o2.GetType() != typeof(EmailFilter))
                     continue;
 
                 EmailFilter additional_filter = o2 as EmailFilter;
@@ -427,7 +429,7 @@ namespace EmailParser.Logic.EmailSources
                     foreach (var filter_id in this.ids_of_additional_filters)
                     {
                         var o2 = EmailParserFunctions.GetSqlObjectByDatabaseId(filter_id);
-                        if (o2.GetType() != typeof(EmailFilter))
+                        if (o2 == null || o2.GetType() != typeof(EmailFilter))
                             continue;
 
                         filters.Add(o2 as EmailFilter);
@@ -584,10 +586,12 @@ namespace EmailParser.Logic.EmailSources
             cp.GenerateExecutable = false;
             cp.GenerateInMemory = true;
 
-            // Referencing this assembly lets the script derive from ScriptBasedEmailFilter. Only
-            // this assembly and System.dll are passed to the compiler.
+            // Referencing this assembly lets the script derive from ScriptBasedEmailFilter. This
+            // assembly, System.dll and the configured assemblies are passed to the compiler.
             cp.ReferencedAssemblies.Add(Assembly.GetExecutingAssembly().Location);
             cp.ReferencedAssemblies.Add("System.dll");
+            foreach (var referenced_assembly in this.script_referenced_assemblies)
+                cp.ReferencedAssemblies.Add(referenced_assembly);
 
             // The script is compiled again on every call to FilterScript, that is, once for each
             // email that is filtered.
