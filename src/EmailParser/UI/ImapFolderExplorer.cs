@@ -98,7 +98,16 @@ namespace EmailParser.UI
             // written stay readable after the close, up to the end of the pipe.
             PipeLog.Writer = null;
             pipeServer.Close();
-            BeginInvoke(new MethodInvoker(this.CleanClientSideTest));
+            if (exited || IsDisposed)
+                return;
+            try
+            {
+                BeginInvoke(new MethodInvoker(this.CleanClientSideTest));
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed while the folder list was loading.
+            }
         }
 
         private void CleanClientSideTest()
@@ -114,9 +123,11 @@ namespace EmailParser.UI
             foreach (string btStructureEntry in btLoaderFolders)
             {
                 TreeNode node = tvMailboxStructure.Nodes.Add(btStructureEntry);
-                // A prefix match, so with several matches the last one becomes selected. An empty
-                // currentFolder matches every entry, and a null one throws.
-                if (btStructureEntry.StartsWith(currentFolder))
+                // A prefix match; an exact match stays selected once found, otherwise the last
+                // prefix match becomes selected. An empty currentFolder matches every entry, and a
+                // null one throws.
+                if (btStructureEntry.StartsWith(currentFolder)
+                    && (tvMailboxStructure.SelectedNode == null || tvMailboxStructure.SelectedNode.Text != currentFolder))
                 {
                     tvMailboxStructure.SelectedNode = node;
                 }
