@@ -108,7 +108,8 @@ namespace EmailParser.UI
         {
             // Clicking any cell moves the current cell to row 0 of the same column. This assumes
             // row 0 exists.
-            dataGridView.CurrentCell = dataGridView.Rows[0].Cells[e.ColumnIndex];
+            if (e.ColumnIndex >= 0)
+                dataGridView.CurrentCell = dataGridView.Rows[0].Cells[e.ColumnIndex];
             buttonRename.Visible = dataGridView.SelectedColumns.Count > 0;
         }
 
