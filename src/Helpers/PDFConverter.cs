@@ -22,9 +22,8 @@ namespace Helpers
 				ITextExtractionStrategy its = new PDFConverterCustomFilter();
 				string out_text_raw = PdfTextExtractor.GetTextFromPage(reader, 1, its);
 
-				// Re-encodes the extracted text through the system default code page and back to
-				// UTF-8; characters outside that code page can be altered.
-				out_text = Encoding.UTF8.GetString(Encoding.Convert(Encoding.Default, Encoding.UTF8, Encoding.Default.GetBytes(out_text_raw)));
+				// The extracted text is already a .NET string and is used as is.
+				out_text = out_text_raw;
 				reader.Close();
 			}
 			catch { }
