@@ -104,6 +104,9 @@ private Assembly CompileScriptIntoAssembly(string eval_script)
 
             parameters.ReferencedAssemblies.Add(EncodedStrings.Get(91681));
 
+            foreach (string referenced_assembly in this.referenced_assemblies)
+                parameters.ReferencedAssemblies.Add(referenced_assembly);
+
 
             CompilerResults results = provider.CompileAssemblyFromSource(parameters, new string[] { eval_script });
 
