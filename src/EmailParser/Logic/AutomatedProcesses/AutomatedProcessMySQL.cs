@@ -60,92 +60,99 @@ namespace EmailParser.Logic.AutomatedProcesses
             string connection_string = "server=" + server_address + ";port=" + server_port + ";database=" + database_name +
                     ";Uid=" + user_name + ";Pwd=" + password + ";"; 
             connection = new MySqlConnection();
-            connection.ConnectionString = connection_string;
-            connection.Open();
-
-            Tools.Log("Connection successful.", Tools.MessageType.general, null, null);
-
-            // Create command
-            MySqlCommand command = connection.CreateCommand();
-
-            // Create SQL sentence text
-            string sql_sentence = this.sql_sentence.Replace(Config.right_arrow, "").Replace(Config.dot, "");
-
-            #region Replace fields between {}
-            sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
-                    return CreateSQLMySqlParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
-            sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
-                    return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
-            sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
-                    return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
-            sql_sentence = Replace(sql_sentence, output_email.Fields);
-            #endregion
-
-            command.CommandText = sql_sentence;
-
-            Tools.Log("Running SQL sentence...", Tools.MessageType.general, null, null);
-            string message = Replace(this.sql_sentence, output_email.Fields);
-            if (message.Length < 2001)
+            try
             {
-                Tools.Log(message, Tools.MessageType.general, null, null);
-            }
-            else
-            {
-                Tools.Log(message.Substring(0, 2000) + "...", Tools.MessageType.general, null, null);
-            }
+                connection.ConnectionString = connection_string;
+                connection.Open();
 
-            if (CaseInsensitiveContains(command.CommandText, "SELECT ", StringComparison.OrdinalIgnoreCase)) // Is there any better way to determine the command type?
-            {
-                MySqlDataReader dataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
-                if (!dataReader.HasRows)
+                Tools.Log("Connection successful.", Tools.MessageType.general, null, null);
+
+                // Create command
+                MySqlCommand command = connection.CreateCommand();
+
+                // Create SQL sentence text
+                string sql_sentence = this.sql_sentence.Replace(Config.right_arrow, "").Replace(Config.dot, "");
+
+                #region Replace fields between {}
+                sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
+                        return CreateSQLMySqlParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
+                sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
+                        return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
+                sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
+                        return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
+                sql_sentence = Replace(sql_sentence, output_email.Fields);
+                #endregion
+
+                command.CommandText = sql_sentence;
+
+                Tools.Log("Running SQL sentence...", Tools.MessageType.general, null, null);
+                string message = Replace(this.sql_sentence, output_email.Fields);
+                if (message.Length < 2001)
                 {
-                    Tools.Log("", Tools.MessageType.general, null, null);
-                    Tools.Log("No rows were returned by the SQL statement. No data will be extracted.", Tools.MessageType.general, null, null);
+                    Tools.Log(message, Tools.MessageType.general, null, null);
                 }
-                else // We have data to parse
+                else
                 {
-                    uint result_count = 0;
-                    NameValueCollection variables_for_export = new NameValueCollection();
-                    while (dataReader.Read())
+                    Tools.Log(message.Substring(0, 2000) + "...", Tools.MessageType.general, null, null);
+                }
+
+                if (CaseInsensitiveContains(command.CommandText, "SELECT ", StringComparison.OrdinalIgnoreCase)) // Is there any better way to determine the command type?
+                {
+                    MySqlDataReader dataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                    if (!dataReader.HasRows)
                     {
-                        result_count++;
-                        for (int field_index = 0; field_index < dataReader.FieldCount; field_index++)
+                        Tools.Log("", Tools.MessageType.general, null, null);
+                        Tools.Log("No rows were returned by the SQL statement. No data will be extracted.", Tools.MessageType.general, null, null);
+                    }
+                    else // We have data to parse
+                    {
+                        uint result_count = 0;
+                        NameValueCollection variables_for_export = new NameValueCollection();
+                        while (dataReader.Read())
                         {
-                            string field_name = dataReader.GetName(field_index);
-                            string field_value = Tools.NullToEmptyString(dataReader.GetValue(field_index));
+                            result_count++;
+                            for (int field_index = 0; field_index < dataReader.FieldCount; field_index++)
+                            {
+                                string field_name = dataReader.GetName(field_index);
+                                string field_value = Tools.NullToEmptyString(dataReader.GetValue(field_index));
 
-                            // Then, the actual fields we are building
-                            output_email.Fields.Add(field_name, field_value);
+                                // Then, the actual fields we are building
+                                output_email.Fields.Add(field_name, field_value);
 
-                            // Also, save those fields to display
-                            variables_for_export.Add(field_name, field_value);
+                                // Also, save those fields to display
+                                variables_for_export.Add(field_name, field_value);
+                            }
                         }
-                    }
 
-                    Tools.Log("", Tools.MessageType.general, null, null);
-                    if (result_count == 1)
-                    {
-                        Tools.Log("One row of data from the SQL statement has been parsed. Fields have been set accordingly.", Tools.MessageType.general, null, null);
-                    }
-                    else
-                    {
-                        Tools.Log("A total of " + result_count + " rows of data from the SQL statement have been parsed. Fields have been set accordingly.", Tools.MessageType.general, null, null);
-                    }
+                        Tools.Log("", Tools.MessageType.general, null, null);
+                        if (result_count == 1)
+                        {
+                            Tools.Log("One row of data from the SQL statement has been parsed. Fields have been set accordingly.", Tools.MessageType.general, null, null);
+                        }
+                        else
+                        {
+                            Tools.Log("A total of " + result_count + " rows of data from the SQL statement have been parsed. Fields have been set accordingly.", Tools.MessageType.general, null, null);
+                        }
 
-                    Tools.Log("The following fields have been generated:", Tools.MessageType.general, null, null);
-                    Tools.Log("", Tools.MessageType.table_extracted_fields, variables_for_export, null);
+                        Tools.Log("The following fields have been generated:", Tools.MessageType.general, null, null);
+                        Tools.Log("", Tools.MessageType.table_extracted_fields, variables_for_export, null);
+                    }
+                    dataReader.Close();
                 }
-                dataReader.Close();
-            }
-            else
-            {
-                command.ExecuteNonQuery();
+                else
+                {
+                    command.ExecuteNonQuery();
 
-                Tools.Log("None or more than one rows of data would be returned by the SQL statement. Column aliases were not used. No data will be extracted.", Tools.MessageType.general, null, null);
+                    Tools.Log("None or more than one rows of data would be returned by the SQL statement. Column aliases were not used. No data will be extracted.", Tools.MessageType.general, null, null);
+                    connection.Close();
+                }
+
+                return true;
+            }
+            finally
+            {
                 connection.Close();
             }
-
-            return true;
         }
 
         #endregion

@@ -52,70 +52,77 @@ namespace EmailParser.Logic.AutomatedProcesses
                 }
             }
 
-            // Remove neutral chars from the fields passed as parameters
-            NameValueCollection clean_parameters = new NameValueCollection();
-            for (int i = 0; i < output_email.Fields.Count; i++)
+            try
             {
-                string field_value = output_email.Fields[i];
-                field_value = field_value.Replace("'", @"''");
-                field_value = field_value.Replace(AppConfig.variable_content_start_delimiter, "");
-                field_value = field_value.Replace(Config.right_arrow, "");
-                field_value = field_value.Replace(Config.dot, "");
-
-                clean_parameters.Add(output_email.Fields.GetKey(i), field_value);
-            }
-
-            string odbc_statement = Replace(sql_statement, clean_parameters);
-            Tools.Log("Executing SQL statement on ODBC server...", Tools.MessageType.general, null, null);
-
-            OdbcCommand command = new OdbcCommand();
-            command.CommandText = odbc_statement;
-            command.Connection = current_odbc_connection;
-
-            if (odbc_statement.Length < 1000)
-            {
-                Tools.Log(odbc_statement, Tools.MessageType.general, null, null);
-            }
-            else
-            {
-                Tools.Log(odbc_statement.Substring(0, 999) + "...", Tools.MessageType.general, null, null);
-            }
-
-            if (CaseInsensitiveContains(command.CommandText, "SELECT ", StringComparison.OrdinalIgnoreCase)) // Is there any better way to determine the command type?
-            {
-                OdbcDataReader dataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
-                if (!dataReader.HasRows)
+                // Remove neutral chars from the fields passed as parameters
+                NameValueCollection clean_parameters = new NameValueCollection();
+                for (int i = 0; i < output_email.Fields.Count; i++)
                 {
-                    Tools.Log("Query not executed. No data will be extracted.", Tools.MessageType.general, null, null);
+                    string field_value = output_email.Fields[i];
+                    field_value = field_value.Replace("'", @"''");
+                    field_value = field_value.Replace(AppConfig.variable_content_start_delimiter, "");
+                    field_value = field_value.Replace(Config.right_arrow, "");
+                    field_value = field_value.Replace(Config.dot, "");
+
+                    clean_parameters.Add(output_email.Fields.GetKey(i), field_value);
                 }
-                else // We have data to parse
+
+                string odbc_statement = Replace(sql_statement, clean_parameters);
+                Tools.Log("Executing SQL statement on ODBC server...", Tools.MessageType.general, null, null);
+
+                OdbcCommand command = new OdbcCommand();
+                command.CommandText = odbc_statement;
+                command.Connection = current_odbc_connection;
+
+                if (odbc_statement.Length < 1000)
                 {
-                    NameValueCollection variables_for_export = new NameValueCollection();
-                    while (dataReader.Read())
+                    Tools.Log(odbc_statement, Tools.MessageType.general, null, null);
+                }
+                else
+                {
+                    Tools.Log(odbc_statement.Substring(0, 999) + "...", Tools.MessageType.general, null, null);
+                }
+
+                if (CaseInsensitiveContains(command.CommandText, "SELECT ", StringComparison.OrdinalIgnoreCase)) // Is there any better way to determine the command type?
+                {
+                    OdbcDataReader dataReader = command.ExecuteReader(CommandBehavior.CloseConnection);
+                    if (!dataReader.HasRows)
                     {
-                        for (int field_index=0; field_index<dataReader.FieldCount; field_index++)
-                        {
-                            string field_name = dataReader.GetName(field_index);
-                            string field_value = Tools.NullToEmptyString(dataReader.GetValue(field_index));
-                            output_email.Fields.Add(field_name, field_value);
-                            variables_for_export.Add(field_name, field_value);
-                        }
+                        Tools.Log("Query not executed. No data will be extracted.", Tools.MessageType.general, null, null);
                     }
+                    else // We have data to parse
+                    {
+                        NameValueCollection variables_for_export = new NameValueCollection();
+                        while (dataReader.Read())
+                        {
+                            for (int field_index=0; field_index<dataReader.FieldCount; field_index++)
+                            {
+                                string field_name = dataReader.GetName(field_index);
+                                string field_value = Tools.NullToEmptyString(dataReader.GetValue(field_index));
+                                output_email.Fields.Add(field_name, field_value);
+                                variables_for_export.Add(field_name, field_value);
+                            }
+                        }
 
-                    Tools.Log("Query executed. Fields have been set accordingly:", Tools.MessageType.general, null, null);
-                    Tools.Log("", Tools.MessageType.table_extracted_fields, variables_for_export, null);
+                        Tools.Log("Query executed. Fields have been set accordingly:", Tools.MessageType.general, null, null);
+                        Tools.Log("", Tools.MessageType.table_extracted_fields, variables_for_export, null);
+                    }
+                    dataReader.Close();
                 }
-                dataReader.Close();
+                else
+                {
+                    int records_affected = command.ExecuteNonQuery();
+
+                    Tools.Log("Query executed. No data will be extracted.", Tools.MessageType.general, null, null);
+					current_odbc_connection.Close();
+                }
+
+                return true;
             }
-            else
+            finally
             {
-                int records_affected = command.ExecuteNonQuery();
-
-                Tools.Log("Query executed. No data will be extracted.", Tools.MessageType.general, null, null);
-				current_odbc_connection.Close();
+                current_odbc_connection.Close();
             }
-
-            return true;
         }
 
         #endregion
