@@ -10,7 +10,7 @@ namespace A
 
     public class AutomatedProcessMsSqlControl : UserControl
     {
-        public RK ProcessEditor;
+        public AutomatedProcessSettings ProcessEditor;
         private IContainer components;
         private LinkLabel querySentenceLink;
         private TextBox sqlSentenceTextBox;

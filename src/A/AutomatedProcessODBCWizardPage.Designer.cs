@@ -15,7 +15,7 @@ namespace A
         ///<summary>
         ///Wizard controller that is told when the page changes.
         ///</summary>
-        public RK Controller;
+        public AutomatedProcessSettings Controller;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox _lblODBC;
         private System.Windows.Forms.LinkLabel _link_configureODBC;

@@ -11,7 +11,7 @@ namespace A
 
     public class AutomatedProcessRepeatControl : UserControl
     {
-        public RK ProcessEditor;
+        public AutomatedProcessSettings ProcessEditor;
         private IContainer components;
         private ListBox repeatFieldsList;
         private LinkLabel helpLink;

@@ -13,7 +13,7 @@ namespace A
         /// Told about edits through V with the changed control and a field label. It must be set
         /// before the user types, or the dirty handlers throw.
         /// </summary>
-        public RK Controller;
+        public AutomatedProcessSettings Controller;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label _lblProgramPath;
         private System.Windows.Forms.TextBox _txtProgramPath;

@@ -269,7 +269,7 @@ namespace A {
     }
     #region AboutWindow
 
-    internal class AP : Form
+    internal class FormWelcome : Form
     {
         private System.Windows.Forms.Label HelpMessage;
         private System.Windows.Forms.Button btnHelp;
@@ -278,7 +278,7 @@ namespace A {
         private System.ComponentModel.IContainer components = null;
         internal string Text1 = A.Properties.Resources.ClassesForward_CustomDesign_0;
 
-        public AP() {
+        public FormWelcome() {
             InitializeComponent();
         }
 
@@ -344,7 +344,7 @@ namespace A {
             this.btnCloseHelp.TabIndex = 2;
             this.btnCloseHelp.Text = "       close this window";
             // 
-            // AP
+            // FormWelcome
             // 
             this.AcceptButton = this.btnHelp;
             this.BackColor = System.Drawing.Color.White;

@@ -55,7 +55,7 @@ namespace A
             return list;
         }
 
-        // The names the source editor (RY) calls.
+        // The names the source editor (EmailSourceSettings) calls.
         public void C(EmailParser.Logic.EmailSources.EmailSourceFileSystemFolder dir) => load_source(dir);
         public EmailParser.Logic.EmailSources.EmailSourceBase M() => save_returning_new_source();
         public List<Control> R() => get_invalid_controls();

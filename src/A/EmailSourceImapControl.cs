@@ -143,7 +143,7 @@ namespace A
             return list;
         }
 
-        // The names the source editor (RY) calls.
+        // The names the source editor (EmailSourceSettings) calls.
         public void KW(EmailParser.Logic.EmailSources.EmailSourceIMAP g) => load_source(g);
         public EmailParser.Logic.EmailSources.EmailSourceBase BW() => save_returning_new_source();
         public List<Control> PW() => get_invalid_controls();

@@ -10,7 +10,7 @@ namespace A
     /// </summary>
     public class FB : UserControl
     {
-        public RK U;
+        public AutomatedProcessSettings U;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel layoutPanel;

@@ -142,7 +142,7 @@ namespace A
             return a;
         }
 
-        // The names the source editor (RY) calls.
+        // The names the source editor (EmailSourceSettings) calls.
         public void O(EmailParser.Logic.EmailSources.EmailSourcePOP source) => LoadSource(source);
         public EmailParser.Logic.EmailSources.EmailSourceBase A() => GetSource();
         public List<Control> YW() => GetInvalidControls();

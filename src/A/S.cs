@@ -12,8 +12,8 @@ namespace A
     /// <summary>
     /// The filter editor's test e-mail: the user writes the e-mail a filter is tested on. The
     /// designer properties are its parts (From, To, Cc, Bcc, Subject, Body, BodyHtml, Attachments:
-    /// QY's designer sets them in the alphabetical order of those names). YY builds the e-mail as
-    /// a received message; HY and WY keep the parts in the TestingEmail setting.
+    /// the filter editor's designer sets them in the alphabetical order of those names). YY builds
+    /// the e-mail as a received message; HY and WY keep the parts in the TestingEmail setting.
     /// </summary>
     public class S : UserControl
     {
@@ -69,7 +69,7 @@ namespace A
             get => attachments.Lines.Select(line => line.Trim()).Where(line => line.Length > 0).ToList();
             set => attachments.Lines = value == null ? new string[0] : value.ToArray();
         }
-        // Set by QY's designer; nothing reads it.
+        // Set by EmailFilterSettings's designer; nothing reads it.
         public bool IW { get; set; }
 
         /// <summary>

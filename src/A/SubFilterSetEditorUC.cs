@@ -95,7 +95,7 @@ namespace A
             }
         }
 
-        // The name the filter editor (QY) uses.
+        // The name the filter editor (EmailFilterSettings) uses.
         public EmailFilter.AdditionalFilterCondition Y { get => AdditionalCondition; set => AdditionalCondition = value; }
 
         protected override void Dispose(bool disposing) {

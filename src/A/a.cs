@@ -12,7 +12,7 @@ namespace A
     /// </summary>
     public class YB : UserControl
     {
-        public RK U;
+        public AutomatedProcessSettings U;
         private IContainer components;
         private GroupBox groupBoxConnection;
         private CheckBox checkBoxDefaultPort;

@@ -16,11 +16,12 @@ namespace EvneFen {
 
 		private ListBox m_sources = new ListBox();
 		private ProgressBar m_progress = new ProgressBar();
-		// Add, Edit and Delete of the sources, with the source editor (A.RY).
+		// Add, Edit and Delete of the sources, with the source editor (A.EmailSourceSettings).
 		private ContextMenuStrip m_sources_menu = new ContextMenuStrip();
 		// The source id of each line of m_sources.
 		private List<int> m_source_ids = new List<int>();
-		// The automated processes, with Add, Edit and Delete through the process editor (A.RK).
+		// The automated processes, with Add, Edit and Delete through the process editor
+		// (A.AutomatedProcessSettings).
 		private ListBox m_processes = new ListBox();
 		private ContextMenuStrip m_processes_menu = new ContextMenuStrip();
 		private List<int> m_process_ids = new List<int>();
@@ -118,7 +119,7 @@ namespace EvneFen {
 			}
 			EmailSourceBase source = new EmailSourceEmpty();
 			source.id = RuntimeConfiguration.GetNewId();
-			using (RY form = new RY(source)) {
+			using (EmailSourceSettings form = new EmailSourceSettings(source)) {
 				if (form.ShowDialog(this) == DialogResult.OK) {
 					RuntimeConfiguration.m_email_source_list.Add(form.Y);
 					sources_changed();
@@ -132,7 +133,7 @@ namespace EvneFen {
 				return;
 			}
 			EmailSourceBase source = RuntimeConfiguration.m_email_source_list.Find(s => s.id == m_source_ids[index]);
-			using (RY form = new RY(source)) {
+			using (EmailSourceSettings form = new EmailSourceSettings(source)) {
 				if (form.ShowDialog(this) == DialogResult.OK) {
 					RuntimeConfiguration.m_email_source_list[RuntimeConfiguration.m_email_source_list.IndexOf(source)] = form.Y;
 					sources_changed();
@@ -194,7 +195,7 @@ namespace EvneFen {
 			if (!m_ui_is_setup) {
 				return;
 			}
-			using (RK form = new RK(null)) {
+			using (AutomatedProcessSettings form = new AutomatedProcessSettings(null)) {
 				if (form.ShowDialog(this) == DialogResult.OK) {
 					RuntimeConfiguration.automated_processes.Add(form.U);
 					sources_changed();
@@ -208,7 +209,7 @@ namespace EvneFen {
 				return;
 			}
 			AutomatedProcessBase process = RuntimeConfiguration.automated_processes.Find(p => p.id == m_process_ids[index]);
-			using (RK form = new RK(process)) {
+			using (AutomatedProcessSettings form = new AutomatedProcessSettings(process)) {
 				if (form.ShowDialog(this) == DialogResult.OK) {
 					RuntimeConfiguration.automated_processes[RuntimeConfiguration.automated_processes.IndexOf(process)] = form.U;
 					sources_changed();

@@ -16,8 +16,8 @@ using Parser = EmailParser.Logic.EmailParsers.EmailParser;
 namespace EmailParser.Tests
 {
     /// <summary>
-    /// The process editor (RK) driven through its own controls and handlers on created forms
-    /// (under Xvfb); the configuration store is static, so these share the VS collection.
+    /// The process editor (AutomatedProcessSettings) driven through its own controls and handlers on
+    /// created forms (under Xvfb); the configuration store is static, so these share the VS collection.
     /// </summary>
     [Collection("VS")]
     public class ProcessEditorTests : IDisposable
@@ -56,10 +56,10 @@ namespace EmailParser.Tests
         static IEnumerable<T> All<T>(Control control) where T : Control =>
             control.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c)));
 
-        static Control Page(RK editor) => Get<Panel>(editor, "pagePanel").Controls.Cast<Control>().SingleOrDefault();
+        static Control Page(AutomatedProcessSettings editor) => Get<Panel>(editor, "pagePanel").Controls.Cast<Control>().SingleOrDefault();
 
         // A button clicks only on a shown form.
-        static void Save(RK editor)
+        static void Save(AutomatedProcessSettings editor)
         {
             editor.Show();
             Get<Button>(editor, "saveButton").PerformClick();
@@ -85,7 +85,7 @@ namespace EmailParser.Tests
             };
             foreach (Type type in setting.Keys)
             {
-                using (RK editor = new RK(null))
+                using (AutomatedProcessSettings editor = new AutomatedProcessSettings(null))
                 {
                     Get<TextBox>(editor, "nameTextBox").Text = "n";
                     Get<HB>(editor, "runConditionPicker").S = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser;
@@ -116,7 +116,7 @@ namespace EmailParser.Tests
         [Fact]
         public void AnEmptyRequiredSettingKeepsTheEditorOpen()
         {
-            using (RK editor = new RK(null))
+            using (AutomatedProcessSettings editor = new AutomatedProcessSettings(null))
             {
                 Get<ConfigurationFile>(editor, "typeChooser").SelectedObjectType = typeof(AutomatedProcessEmailSaver);
                 TextBox folder = Get<TextBox>(Page(editor), "textBoxFolderToSaveEmails");
@@ -136,7 +136,7 @@ namespace EmailParser.Tests
         {
             AutomatedProcessExcelDelete process = new AutomatedProcessExcelDelete { name = "n", run_condition = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser, apply_to_output_from_id = 2, excel_file_path = "orders.xlsx", excel_sheet_name = "Orders", key = "[[order]]" };
             string[] boxes = { "textBoxFile", "textBoxWorksheet", "textBoxKey" };
-            using (RK editor = new RK(process))
+            using (AutomatedProcessSettings editor = new AutomatedProcessSettings(process))
             {
                 Assert.Equal(new[] { "orders.xlsx", "Orders", "[[order]]" }, boxes.Select(box => Get<TextBox>(Page(editor), box).Text));
                 Get<TextBox>(Page(editor), "textBoxKey").Text = "[[customer]]";
@@ -146,8 +146,8 @@ namespace EmailParser.Tests
             }
         }
 
-        // The main window's left panel adds, edits and deletes processes with RK and saves the
-        // configuration where the window keeps it; the next run loads it and uses the edited one.
+        // The main window's left panel adds, edits and deletes processes with the process editor and
+        // saves the configuration where the window keeps it; the next run loads it and uses the edited one.
         [Fact]
         public void LeftPanelAddsEditsAndDeletesProcessesAndTheNextRunUsesThem()
         {
@@ -163,7 +163,7 @@ namespace EmailParser.Tests
 
             foreach (string name in new[] { "first", "second" })
             {
-                OpenedForms.OnDialog<RK>(editor =>
+                OpenedForms.OnDialog<AutomatedProcessSettings>(editor =>
                 {
                     Get<TextBox>(editor, "nameTextBox").Text = name;
                     Get<HB>(editor, "runConditionPicker").S = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser;
@@ -177,7 +177,7 @@ namespace EmailParser.Tests
             Assert.Equal(new[] { "first", "second" }, list.Items.Cast<string>());
 
             list.SelectedIndex = 0;
-            OpenedForms.OnDialog<RK>(editor =>
+            OpenedForms.OnDialog<AutomatedProcessSettings>(editor =>
             {
                 TextBox folder = Get<TextBox>(Page(editor), "textBoxFolderToSaveEmails");
                 Assert.Equal(before, folder.Text);

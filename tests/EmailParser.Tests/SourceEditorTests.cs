@@ -15,8 +15,8 @@ using Xunit;
 
 namespace EmailParser.Tests
 {
-    // The source editor RY with its panels, the folder pickers, the filter editor QY and the test
-    // window KW, driven through their own handlers on forms created under Xvfb. IMAP runs against
+    // The source editor (EmailSourceSettings) with its panels, the folder pickers, the filter editor
+    // (EmailFilterSettings) and the TestWindow, driven through their own handlers on forms created under Xvfb. IMAP runs against
     // the Dovecot that .ci/run starts on 127.0.0.1 (port 10143, any user, password "eptest").
     [Collection("VS")]
     public class SourceEditorTests : IDisposable
@@ -65,15 +65,15 @@ namespace EmailParser.Tests
             Assert.True(done());
         }
 
-        static RY NewSource(string type)
+        static EmailSourceSettings NewSource(string type)
         {
-            RY editor = new RY(new EmailSourceEmpty { id = 1 });
+            EmailSourceSettings editor = new EmailSourceSettings(new EmailSourceEmpty { id = 1 });
             editor.Show();
             F<ComboBox>(editor, "sourceTypeComboBox").Text = type;
             return editor;
         }
 
-        static void FillImap(RY editor, string user)
+        static void FillImap(EmailSourceSettings editor, string user)
         {
             EmailSourceImapControl panel = F<EmailSourceImapControl>(editor, "imapSettings");
             F<TextBox>(panel, "email_address_").Text = user + "@example.com";
@@ -97,7 +97,7 @@ namespace EmailParser.Tests
             return user;
         }
 
-        static string RunTest(KW test)
+        static string RunTest(TestWindow test)
         {
             test.Show();
             Pump(() => F<Button>(test, "closeButton").Enabled);
@@ -110,7 +110,7 @@ namespace EmailParser.Tests
         public void ImapSourceIsAddedWithTheFolderChosenInTheExplorer()
         {
             string user = MailboxWithFolder("Invoices");
-            RY editor = NewSource("IMAP");
+            EmailSourceSettings editor = NewSource("IMAP");
             FillImap(editor, user);
             OpenedForms.OnDialog<EmailParser.UI.ImapFolderExplorer>(explorer => F<TreeView>(explorer, "tvMailboxStructure").Visible, explorer =>
             {
@@ -126,26 +126,26 @@ namespace EmailParser.Tests
             Assert.Equal(new object[] { 1, "127.0.0.1", 10143, user, "eptest", "Invoices", false },
                 new object[] { source.id, source.server_address, source.server_port, source.user_name, source.password, source.inbox_imap_folder, source.use_default_imap_folder });
 
-            Assert.Contains("Test successful.", RunTest(new KW(source)));
+            Assert.Contains("Test successful.", RunTest(new TestWindow(source)));
             source.password = "wrong";
-            Assert.Contains("Test failed: ", RunTest(new KW(source)));
+            Assert.Contains("Test failed: ", RunTest(new TestWindow(source)));
         }
 
         [Fact]
         public void EachPanelRefusesItsEmptyRequiredFields()
         {
-            RY imap = NewSource("IMAP");
+            EmailSourceSettings imap = NewSource("IMAP");
             Click(imap, "okButton");
             Assert.NotEqual(DialogResult.OK, imap.DialogResult);
             Assert.Null(imap.Y);
 
-            RY outlook = NewSource("Outlook Folder");
+            EmailSourceSettings outlook = NewSource("Outlook Folder");
             Click(outlook, "okButton");
             Assert.Null(outlook.Y);
 
             // The POP3 panel checks the address against a hidden pattern (VG.W(25368),
             // PopEmailSourceControl.cs IsValidEmail): only an address holding its placeholder passes.
-            RY pop = NewSource("POP3");
+            EmailSourceSettings pop = NewSource("POP3");
             PopEmailSourceControl panel = F<PopEmailSourceControl>(pop, "popSettings");
             F<TextBox>(panel, "serverAddressTextBox").Text = "127.0.0.1";
             F<TextBox>(panel, "userNameTextBox").Text = "me";
@@ -160,7 +160,7 @@ namespace EmailParser.Tests
         [Fact]
         public void FolderAndOutlookSourcesAreAddedAndEdited()
         {
-            RY folder = NewSource("File System Folder");
+            EmailSourceSettings folder = NewSource("File System Folder");
             F<TextBox>(F<EmailSourceFileSystemFolderControl>(folder, "folderSettings"), "folder_path_").Text = dir;
             Click(folder, "okButton");
             Assert.Equal(dir, Assert.IsType<EmailSourceFileSystemFolder>(folder.Y).folder_path);
@@ -168,7 +168,7 @@ namespace EmailParser.Tests
             // The Outlook stand-in reads a folder tree of .eml files as the .pst file.
             Directory.CreateDirectory(Path.Combine(dir, "Inbox"));
             File.WriteAllText(Path.Combine(dir, "Inbox", "1.eml"), "Subject: x\r\n\r\nx\r\n");
-            RY outlook = NewSource("Outlook Folder");
+            EmailSourceSettings outlook = NewSource("Outlook Folder");
             FY panel = F<FY>(outlook, "outlookSettings");
             F<TextBox>(panel, "pstFileTextBox").Text = dir;
             OpenedForms.OnDialog<NY>(picker => F<TreeView>(picker, "treeView1").Visible, picker => Click(picker, "btnOK"));
@@ -179,7 +179,7 @@ namespace EmailParser.Tests
 
             // Editing loads the source into its panel and gives back a new one with the same id.
             source.id = 7;
-            RY edit = new RY(source);
+            EmailSourceSettings edit = new EmailSourceSettings(source);
             edit.Show();
             F<NumericUpDown>(edit, "emailsToProcessUpDown").Value = 9;
             Click(edit, "okButton");
@@ -187,8 +187,8 @@ namespace EmailParser.Tests
                 new object[] { edit.Y.id, ((EmailSourceOutlookFolder)edit.Y).PST_file_path, ((EmailSourceOutlookFolder)edit.Y).outlook_folder, edit.Y.process_up_to_n_emails_each_time });
         }
 
-        // The main window's left panel adds, edits and deletes sources with RY and saves the
-        // configuration where the window keeps it, which the next run loads (VS.L).
+        // The main window's left panel adds, edits and deletes sources with the source editor and saves
+        // the configuration where the window keeps it, which the next run loads (VS.L).
         [Fact]
         public void LeftPanelAddsEditsAndDeletesSourcesAndTheNextRunLoadsThem()
         {
@@ -202,7 +202,7 @@ namespace EmailParser.Tests
 
             foreach (string address in new[] { "first", "second" })
             {
-                OpenedForms.OnDialog<RY>(r => true, r =>
+                OpenedForms.OnDialog<EmailSourceSettings>(r => true, r =>
                 {
                     F<ComboBox>(r, "sourceTypeComboBox").Text = "File System Folder";
                     F<TextBox>(F<EmailSourceFileSystemFolderControl>(r, "folderSettings"), "email_address_").Text = address;
@@ -214,7 +214,7 @@ namespace EmailParser.Tests
             Assert.Equal(new[] { "first", "second" }, nextRun());
 
             list.SelectedIndex = 0;
-            OpenedForms.OnDialog<RY>(r => true, r =>
+            OpenedForms.OnDialog<EmailSourceSettings>(r => true, r =>
             {
                 F<TextBox>(F<EmailSourceFileSystemFolderControl>(r, "folderSettings"), "email_address_").Text = "edited";
                 Click(r, "okButton");
@@ -227,18 +227,19 @@ namespace EmailParser.Tests
             panel.FindForm().Close();
         }
 
-        // The source's filters, added, edited and deleted through RY's filter buttons and QY.
+        // The source's filters, added, edited and deleted through the source editor's filter buttons and
+        // the filter editor.
         [Fact]
         public void FiltersAreAddedEditedAndDeletedAndTheNextRunLoadsThem()
         {
             EmailSourceFileSystemFolder source = new EmailSourceFileSystemFolder { id = 1, folder_path = dir };
             VS.email_sources.Add(source);
-            RY editor = new RY(source);
+            EmailSourceSettings editor = new EmailSourceSettings(source);
             editor.Show();
             DataGridView grid = F<DataGridView>(editor, "filtersGrid");
             foreach (string name in new[] { "", "invoices", "other" })
             {
-                OpenedForms.OnDialog<QY>(q => true, q =>
+                OpenedForms.OnDialog<EmailFilterSettings>(q => true, q =>
                 {
                     F<TextBox>(q, "textBoxName").Text = name;
                     F<CheckBox>(q, "checkBoxSubject").Checked = true;
@@ -253,7 +254,7 @@ namespace EmailParser.Tests
             Assert.Equal(2, grid.Rows.Count);
 
             grid.Rows[0].Selected = true;
-            OpenedForms.OnDialog<QY>(q => true, q =>
+            OpenedForms.OnDialog<EmailFilterSettings>(q => true, q =>
             {
                 F<CheckBox>(q, "checkBoxAdditionalFilters").Checked = true;
                 F<CheckedListBox>(q, "checkedListBoxAdditionalFilters").SetItemChecked(0, true);
@@ -274,7 +275,7 @@ namespace EmailParser.Tests
             Assert.Empty(loaded.ids_of_additional_filters); // the deleted filter's id is dropped (VS.FW)
         }
 
-        // QY's Test runs the filter, after those it refers to, on the test e-mail it is given.
+        // EmailFilterSettings's Test runs the filter, after those it refers to, on the test e-mail it is given.
         [Fact]
         public void FilterTestRunsContainsDatesScriptAndAdditionalFiltersOnTheTestEmail()
         {
@@ -282,7 +283,7 @@ namespace EmailParser.Tests
             EmailSourceEmpty source = new EmailSourceEmpty { id = 1 };
             source.email_filters.Add(other);
             VS.email_sources.Add(source);
-            QY editor = new QY(new EmailFilter { id = 3, name = "f", filters_email_from_the_email_source_id = 1 }, source);
+            EmailFilterSettings editor = new EmailFilterSettings(new EmailFilter { id = 3, name = "f", filters_email_from_the_email_source_id = 1 }, source);
             editor.Show();
             S mail = F<S>(editor, "testAccountControl");
             mail.CW = "Shop <shop@example.com>";
@@ -295,7 +296,7 @@ namespace EmailParser.Tests
             Func<string> test = () =>
             {
                 string log = null;
-                OpenedForms.OnDialog<KW>(k => F<Button>(k, "closeButton").Enabled, k => { log = F<TextBox>(k, "logTextBox").Text; k.Close(); });
+                OpenedForms.OnDialog<TestWindow>(k => F<Button>(k, "closeButton").Enabled, k => { log = F<TextBox>(k, "logTextBox").Text; k.Close(); });
                 Click(editor, "buttonTest");
                 return log;
             };

@@ -16,7 +16,7 @@ namespace EmailParser.ForwardEmails
         /// Every TextChanged handler calls V on this without a null check, so it has to be assigned
         /// before any text box changes.
         /// </summary>
-        public RK Parent;
+        public AutomatedProcessSettings Parent;
 
         public SettingsControl_AutomatedProcesses_EmailForward()
         {

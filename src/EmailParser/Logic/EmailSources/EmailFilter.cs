@@ -200,7 +200,7 @@ namespace EmailParser.Logic.EmailSources
             return this.name;
         }
 
-        // The names the engine (OB) and the source editor (RY) call.
+        // The names the engine (OB) and the source editor (EmailSourceSettings) call.
         public void U() => Execute();
         public string W() => FilterToString();
 

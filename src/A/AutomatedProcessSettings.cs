@@ -18,7 +18,7 @@ namespace A
     /// (XB) and the settings page of the chosen type. A type without a page keeps the settings it
     /// has. After OK, U holds the edited process.
     /// </summary>
-    public class RK : Form
+    public class AutomatedProcessSettings : Form
     {
         public AutomatedProcessBase U = null;
 
@@ -45,7 +45,7 @@ namespace A
         private ErrorProvider errorProvider;
         private System.ComponentModel.IContainer components;
 
-        public RK(AutomatedProcessBase process)
+        public AutomatedProcessSettings(AutomatedProcessBase process)
         {
             InitializeComponent();
             this.process = process;
@@ -455,7 +455,7 @@ namespace A
             this.cancelButton.Text = "Cancel";
             this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
             // 
-            // RK
+            // AutomatedProcessSettings
             // 
             this.AcceptButton = this.saveButton;
             this.CancelButton = this.cancelButton;

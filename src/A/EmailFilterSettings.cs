@@ -14,7 +14,7 @@ namespace A
 	/// Dialog that loads one EmailFilter into its controls and, on Save, rebuilds a new EmailFilter
 	/// from them into U. W is the source whose other filters are offered as additional filters.
 	/// </summary>
-	public class QY : Form
+	public class EmailFilterSettings : Form
 	{
 		public EmailFilter U;
 
@@ -77,7 +77,7 @@ namespace A
 		/// and scriptReferencedAssemblies then stay null and the controls keep their designer
 		/// defaults.
 		/// </summary>
-		public QY(EmailFilter filter, EmailSourceBase emailSource)
+		public EmailFilterSettings(EmailFilter filter, EmailSourceBase emailSource)
 		{
 			this.InitializeComponent();
 			if (filter == null || emailSource == null)
@@ -451,7 +451,7 @@ namespace A
 			}
 			XS account = this.testAccountControl.YY();
 			// The test dialog is disposed once it closes.
-			using (KW testDialog = new KW(this.BuildFilter(), account))
+			using (TestWindow testDialog = new TestWindow(this.BuildFilter(), account))
 			{
 				JVW.W(testDialog, this);
 			}
@@ -501,7 +501,7 @@ namespace A
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager resources = HZ.W(typeof(QY));
+			ComponentResourceManager resources = HZ.W(typeof(EmailFilterSettings));
 			this.buttonSave = RN.W();
 			this.buttonCancel = RN.W();
 			this.labelSourceFilterId = TZ.W();
@@ -1050,7 +1050,7 @@ namespace A
 			RH.W(ZV.W(this.tableLayoutPanelAdditionalFilters), NH.W());
 			MH.Y(this.tableLayoutPanelAdditionalFilters, new Size(856, 663));
 			HH.W(this.tableLayoutPanelAdditionalFilters, 113);
-			// QY
+			// EmailFilterSettings
 			NQW.W(this, this.buttonSave);
 			XN.W(this, new SizeF(12f, 25f));
 			CH.W(this, AutoScaleMode.Font);

@@ -8,7 +8,7 @@ using EmailParser.Logic.EmailSources;
 
 namespace A
 {
-  public class RY : Form
+  public class EmailSourceSettings : Form
   {
     private string lastSourceType = "";
     private List<EmailFilter> emailFilters = null;
@@ -79,7 +79,7 @@ namespace A
     /// lastSourceType is still empty the handler runs in full, shows the matching panel and passes
     /// it null as the previous settings.
     /// </summary>
-    public RY(EmailSourceBase emailSource)
+    public EmailSourceSettings(EmailSourceBase emailSource)
     {
       InitializeComponent();
 
@@ -545,7 +545,7 @@ namespace A
       }
       else
       {
-        using (KW testForm = new KW(this.BuildEmailSource()))
+        using (TestWindow testForm = new TestWindow(this.BuildEmailSource()))
         {
           DialogResult result = testForm.ShowDialog(this);
         }
@@ -583,7 +583,7 @@ namespace A
       // The filter editor is given the current, unsaved state of the form, not the source the
       // dialog was opened with.
       EmailSourceBase emailSource = this.BuildEmailSource();
-      using (QY filterEditor = new QY(newFilter, emailSource))
+      using (EmailFilterSettings filterEditor = new EmailFilterSettings(newFilter, emailSource))
       {
         DialogResult result = filterEditor.ShowDialog(this);
 
@@ -687,7 +687,7 @@ namespace A
 
       //Open the editor for the selected email filter
       EmailSourceBase emailSource = this.BuildEmailSource();
-      using (QY filterEditor = new QY(this.emailFilters[filterIndex], emailSource))
+      using (EmailFilterSettings filterEditor = new EmailFilterSettings(this.emailFilters[filterIndex], emailSource))
       {
         DialogResult result = filterEditor.ShowDialog(this);
 
@@ -1717,7 +1717,7 @@ namespace A
       this.conditionColumn.Name = "conditionColumn";
       this.conditionColumn.ReadOnly = true;
       // 
-      // RY
+      // EmailSourceSettings
       // 
       this.AcceptButton = this.okButton;
       this.AutoScaleDimensions = new System.Drawing.SizeF(12F, 25F);
@@ -1726,7 +1726,7 @@ namespace A
       this.ClientSize = new System.Drawing.Size(851, 1021);
       this.Controls.Add(this.mainLayout);
       this.Margin = new System.Windows.Forms.Padding(6);
-      this.Name = "RY";
+      this.Name = "EmailSourceSettings";
       this.ShowIcon = false;
       this.ShowInTaskbar = false;
       this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show; 

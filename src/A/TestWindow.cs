@@ -8,11 +8,11 @@ using EmailParser.Logic.EmailSources;
 namespace A
 {
     /// <summary>
-    /// The test window. For a source (RY's Send Test) it runs the source's connection test; for a
-    /// filter and an e-mail (QY's Test) it runs the filter on that e-mail, after the filters it
-    /// refers to, as a run does. The log of the test is shown as it is written, then the outcome.
+    /// The test window. For a source (the source editor's Send Test) it runs the source's connection
+    /// test; for a filter and an e-mail (the filter editor's Test) it runs the filter on that e-mail,
+    /// after the filters it refers to, as a run does. The log of the test is shown as it is written, then the outcome.
     /// </summary>
-    public class KW : Form
+    public class TestWindow : Form
     {
         private EmailSourceBase source;
         private EmailFilter filter;
@@ -21,20 +21,20 @@ namespace A
         private Button closeButton = new Button();
         private BackgroundWorker worker = new BackgroundWorker();
 
-        public KW(EmailSourceBase source) : this()
+        public TestWindow(EmailSourceBase source) : this()
         {
             this.source = source;
             this.Text = "Test of " + source.email_address;
         }
 
-        public KW(EmailFilter filter, XS email) : this()
+        public TestWindow(EmailFilter filter, XS email) : this()
         {
             this.filter = filter;
             this.email = email;
             this.Text = "Test of filter " + filter.name;
         }
 
-        private KW()
+        private TestWindow()
         {
             this.logTextBox.Multiline = true;
             this.logTextBox.ReadOnly = true;
