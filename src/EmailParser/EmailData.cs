@@ -83,24 +83,24 @@ namespace EmailParser
                 // empty value so that callers can index every standard key without checking for
                 // null.
                 var all_keys = extra_items.AllKeys.ToList();
-                if (!all_keys.Exists(k => k == CaseControl1Ext.FullSenderName))
-                    extra_items[CaseControl1Ext.FullSenderName] = "";
-                if (!all_keys.Exists(k => k == CaseControl1Ext.FromAddress))
-                    extra_items[CaseControl1Ext.FromAddress] = ""; // from address
-                if (!all_keys.Exists(k => k == CaseControl1Ext.ToAddress))
-                    extra_items[CaseControl1Ext.ToAddress] = ""; // to address
-                if (!all_keys.Exists(k => k == CaseControl1Ext.Cleaned_Body))
-                    extra_items[CaseControl1Ext.Cleaned_Body] = "";
-                if (!all_keys.Exists(k => k == CaseControl1Ext.Cleaned_BodySimpleText))
-                    extra_items[CaseControl1Ext.Cleaned_BodySimpleText] = "";
-                if (!all_keys.Exists(k => k == CaseControl1Ext.CC))
-                    extra_items[CaseControl1Ext.CC] = ""; //cc
-                if (!all_keys.Exists(k => k == CaseControl1Ext.BCC))
-                    extra_items[CaseControl1Ext.BCC] = ""; //bcc
-                if (!all_keys.Exists(k => k == CaseControl1Ext.Timestamp_Sent))
-                    extra_items[CaseControl1Ext.Timestamp_Sent] = "";
-                if (!all_keys.Exists(k => k == CaseControl1Ext.Timestamp_Received))
-                    extra_items[CaseControl1Ext.Timestamp_Received] = "";
+                if (!all_keys.Exists(k => k == StandardFieldKeys.Subject))
+                    extra_items[StandardFieldKeys.Subject] = "";
+                if (!all_keys.Exists(k => k == StandardFieldKeys.FromAddress))
+                    extra_items[StandardFieldKeys.FromAddress] = ""; // from address
+                if (!all_keys.Exists(k => k == StandardFieldKeys.ToAddress))
+                    extra_items[StandardFieldKeys.ToAddress] = ""; // to address
+                if (!all_keys.Exists(k => k == StandardFieldKeys.Cleaned_Body))
+                    extra_items[StandardFieldKeys.Cleaned_Body] = "";
+                if (!all_keys.Exists(k => k == StandardFieldKeys.BodyHtml))
+                    extra_items[StandardFieldKeys.BodyHtml] = "";
+                if (!all_keys.Exists(k => k == StandardFieldKeys.CC))
+                    extra_items[StandardFieldKeys.CC] = ""; //cc
+                if (!all_keys.Exists(k => k == StandardFieldKeys.BCC))
+                    extra_items[StandardFieldKeys.BCC] = ""; //bcc
+                if (!all_keys.Exists(k => k == StandardFieldKeys.Timestamp_Sent))
+                    extra_items[StandardFieldKeys.Timestamp_Sent] = "";
+                if (!all_keys.Exists(k => k == StandardFieldKeys.Timestamp_Received))
+                    extra_items[StandardFieldKeys.Timestamp_Received] = "";
 
 
             } // done load from storage
@@ -208,18 +208,18 @@ namespace EmailParser
 
                     // add items to the nvc
                     extra_items.Clear();
-                    extra_items[CaseControl1Ext.FullSenderName] = (msg.Subject);
-                    extra_items[CaseControl1Ext.FromAddress] = (msg.From.Email); // from address
-                    extra_items[CaseControl1Ext.ToAddress] = (msg.To.ToString()); // to address
-                    extra_items[CaseControl1Ext.Cleaned_Body] = (msg.BodyPlainText);
-                    extra_items[CaseControl1Ext.Cleaned_BodySimpleText] = (msg.BodyHtmlText);
-                    extra_items[CaseControl1Ext.CC] = (msg.Cc.ToString()); //cc
-                    extra_items[CaseControl1Ext.BCC] = (msg.Bcc.ToString()); //bcc
+                    extra_items[StandardFieldKeys.Subject] = (msg.Subject);
+                    extra_items[StandardFieldKeys.FromAddress] = (msg.From.Email); // from address
+                    extra_items[StandardFieldKeys.ToAddress] = (msg.To.ToString()); // to address
+                    extra_items[StandardFieldKeys.Cleaned_Body] = (msg.BodyPlainText);
+                    extra_items[StandardFieldKeys.BodyHtml] = (msg.BodyHtmlText);
+                    extra_items[StandardFieldKeys.CC] = (msg.Cc.ToString()); //cc
+                    extra_items[StandardFieldKeys.BCC] = (msg.Bcc.ToString()); //bcc
                     // Timestamps here use the sortable 14-digit form. For example, 5 March 2021
                     // 14:07:09 becomes "20210305140709". The other constructors store ToString()
                     // instead, which depends on the culture.
-                    extra_items[CaseControl1Ext.Timestamp_Sent] = (date.ToString("yyyyMMddHHmmss"));
-                    extra_items[CaseControl1Ext.Timestamp_Received] = (received.ToString("yyyyMMddHHmmss"));
+                    extra_items[StandardFieldKeys.Timestamp_Sent] = (date.ToString("yyyyMMddHHmmss"));
+                    extra_items[StandardFieldKeys.Timestamp_Received] = (received.ToString("yyyyMMddHHmmss"));
 
 
                     // insert extra_items into ExtraItemTable
@@ -284,15 +284,15 @@ namespace EmailParser
             sent_date_time = msg.Date;
             events = "";
 
-            extra_items[CaseControl1Ext.FullSenderName] = (msg.Subject);
-            extra_items[CaseControl1Ext.FromAddress] = (msg.From.ToString()); // from address
-            extra_items[CaseControl1Ext.ToAddress] = (msg.To.ToString()); // to address
-            extra_items[CaseControl1Ext.Cleaned_Body] = (msg.BodyPlainText);
-            extra_items[CaseControl1Ext.Cleaned_BodySimpleText] = (msg.BodyHtmlText);
-            extra_items[CaseControl1Ext.CC] = (msg.Cc.ToString()); //cc
-            extra_items[CaseControl1Ext.BCC] = (msg.Bcc.ToString()); //bcc
-            extra_items[CaseControl1Ext.Timestamp_Sent] = msg.Date.ToString(); //time
-            extra_items[CaseControl1Ext.Timestamp_Received] = msg.DateReceived.ToString(); //time
+            extra_items[StandardFieldKeys.Subject] = (msg.Subject);
+            extra_items[StandardFieldKeys.FromAddress] = (msg.From.ToString()); // from address
+            extra_items[StandardFieldKeys.ToAddress] = (msg.To.ToString()); // to address
+            extra_items[StandardFieldKeys.Cleaned_Body] = (msg.BodyPlainText);
+            extra_items[StandardFieldKeys.BodyHtml] = (msg.BodyHtmlText);
+            extra_items[StandardFieldKeys.CC] = (msg.Cc.ToString()); //cc
+            extra_items[StandardFieldKeys.BCC] = (msg.Bcc.ToString()); //bcc
+            extra_items[StandardFieldKeys.Timestamp_Sent] = msg.Date.ToString(); //time
+            extra_items[StandardFieldKeys.Timestamp_Received] = msg.DateReceived.ToString(); //time
         }
 
         // create new data
@@ -316,15 +316,15 @@ namespace EmailParser
             body_html = "";
             events = "";
 
-            extra_items[CaseControl1Ext.FullSenderName] = "";
-            extra_items[CaseControl1Ext.FromAddress] = (from); // from address
-            extra_items[CaseControl1Ext.ToAddress] = (to); // to address
-            extra_items[CaseControl1Ext.Cleaned_Body] = (body);
-            extra_items[CaseControl1Ext.Cleaned_BodySimpleText] = (body_html);
-            extra_items[CaseControl1Ext.CC] = (cc); //cc
-            extra_items[CaseControl1Ext.BCC] = (bcc); //bcc
-            extra_items[CaseControl1Ext.Timestamp_Sent] = (sent_date_time.ToString()); //time
-            extra_items[CaseControl1Ext.Timestamp_Received] = (received_date_time.ToString()); //time
+            extra_items[StandardFieldKeys.Subject] = "";
+            extra_items[StandardFieldKeys.FromAddress] = (from); // from address
+            extra_items[StandardFieldKeys.ToAddress] = (to); // to address
+            extra_items[StandardFieldKeys.Cleaned_Body] = (body);
+            extra_items[StandardFieldKeys.BodyHtml] = (body_html);
+            extra_items[StandardFieldKeys.CC] = (cc); //cc
+            extra_items[StandardFieldKeys.BCC] = (bcc); //bcc
+            extra_items[StandardFieldKeys.Timestamp_Sent] = (sent_date_time.ToString()); //time
+            extra_items[StandardFieldKeys.Timestamp_Received] = (received_date_time.ToString()); //time
         }
 
         public string Uid

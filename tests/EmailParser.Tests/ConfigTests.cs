@@ -53,7 +53,7 @@ namespace EmailParser.Tests
             EmailSourceFileSystemFolder source = new EmailSourceFileSystemFolder { id = 1, email_address = "box", folder_path = Path.Combine(dir, "in") };
             source.email_filters.Add(new EmailFilter { id = 2, name = "f", filters_email_from_the_email_source_id = 1, from = "alice", apply_from = true });
             Parser parser = new Parser { id = 3, name = "p", applied_to_emails_from_emailsource_or_filter_id = 2 };
-            parser.fields.Add(new FieldRegExp { field_name = "order", get_field_from = CaseControl1Ext.Cleaned_Body, expression = @"Order: (?<order>\d+)" });
+            parser.fields.Add(new FieldRegExp { field_name = "order", get_field_from = StandardFieldKeys.Cleaned_Body, expression = @"Order: (?<order>\d+)" });
             VS.email_sources.Add(source);
             VS.email_parsers.Add(parser);
             VS.automated_processes.Add(new AutomatedProcessTXT { id = 4, name = "t", run_condition = AutomatedProcessBase.RunCondition.WhenFieldsAndEmailsAreAvailableFromEmailParser, apply_to_output_from_id = 3, TXT_file_path = txt, text_template = "order [[order]]" });

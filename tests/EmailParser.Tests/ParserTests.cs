@@ -160,7 +160,7 @@ namespace EmailParser.Tests
             var email = Mail("text/html; charset=utf-8",
                 "<html><head><style>p { color: red }</style></head><body>Invoice &amp; code:<p><b>4711</b><br>paid</p></body></html>\r\n");
 
-            var fields = Parse(email, new FieldFilteringAndReplacing { field_name = "text", field_from = CaseControl1Ext.Cleaned_BodySimpleText,
+            var fields = Parse(email, new FieldFilteringAndReplacing { field_name = "text", field_from = StandardFieldKeys.BodyHtml,
                 convert_html_to_plain_text = true });
 
             Assert.Equal("Invoice & code:\r\n4711\r\npaid", fields["text"]);

@@ -33,7 +33,7 @@ namespace EmailParser.Tests
             // Source 1, parser 2 on it with the field "order".
             VS.email_sources.Add(new EmailSourceFileSystemFolder { id = 1, email_address = "box", folder_path = Path.Combine(dir, "in") });
             Parser parser = new Parser { id = 2, name = "p", applied_to_emails_from_emailsource_or_filter_id = 1 };
-            parser.fields.Add(new FieldRegExp { field_name = "order", get_field_from = CaseControl1Ext.Cleaned_Body, expression = @"Order: (?<order>\d+)" });
+            parser.fields.Add(new FieldRegExp { field_name = "order", get_field_from = StandardFieldKeys.Cleaned_Body, expression = @"Order: (?<order>\d+)" });
             VS.email_parsers.Add(parser);
         }
 

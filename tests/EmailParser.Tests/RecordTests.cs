@@ -55,13 +55,13 @@ namespace EmailParser.Tests
             Assert.Equal("attached invoice", Encoding.ASCII.GetString(email.Z_AttachmentIndex(0)));
 
             Assert.Equal(9, email.Z.Count);
-            Assert.Equal("Invoice 7", email.Z[CaseControl1Ext.FullSenderName]);
-            Assert.Equal("\"Alice\" <alice@example.com>", email.Z[CaseControl1Ext.FromAddress]);
-            Assert.Equal(email.to, email.Z[CaseControl1Ext.ToAddress]);
-            Assert.Equal(email.cc, email.Z[CaseControl1Ext.CC]);
-            Assert.Equal(email.body, email.Z[CaseControl1Ext.Cleaned_Body]);
-            Assert.Equal(email.body_html, email.Z[CaseControl1Ext.Cleaned_BodySimpleText]);
-            Assert.Equal(email.sent_date_time.ToString(), email.Z[CaseControl1Ext.Timestamp_Sent]);
+            Assert.Equal("Invoice 7", email.Z[StandardFieldKeys.Subject]);
+            Assert.Equal("\"Alice\" <alice@example.com>", email.Z[StandardFieldKeys.FromAddress]);
+            Assert.Equal(email.to, email.Z[StandardFieldKeys.ToAddress]);
+            Assert.Equal(email.cc, email.Z[StandardFieldKeys.CC]);
+            Assert.Equal(email.body, email.Z[StandardFieldKeys.Cleaned_Body]);
+            Assert.Equal(email.body_html, email.Z[StandardFieldKeys.BodyHtml]);
+            Assert.Equal(email.sent_date_time.ToString(), email.Z[StandardFieldKeys.Timestamp_Sent]);
         }
 
         // Without an HTML body, the record makes one from the plain text with @ and . replaced.
@@ -76,7 +76,7 @@ namespace EmailParser.Tests
             Assert.Equal("Call me at bob@example.com.", email.body);
             Assert.Equal("Call me at bob_arobase_example_dot_com_dot_", email.body_html);
             Assert.Empty(email.attachments);
-            Assert.Equal(email.body_html, email.Z[CaseControl1Ext.Cleaned_BodySimpleText]);
+            Assert.Equal(email.body_html, email.Z[StandardFieldKeys.BodyHtml]);
         }
 
         // The store's tables come from hidden SQL (EmailSourceBase.GetDbConnection), so the test
@@ -131,9 +131,9 @@ namespace EmailParser.Tests
                 Assert.False(email.is_processed);
                 Assert.Equal(new DateTime(2025, 6, 2, 10, 0, 0, DateTimeKind.Utc).ToLocalTime(), email.sent_date_time);
                 Assert.Equal(9, email.Z.Count);
-                Assert.Equal("Invoice 7", email.Z[CaseControl1Ext.FullSenderName]);
-                Assert.Equal("alice@example.com", email.Z[CaseControl1Ext.FromAddress]);
-                Assert.Equal(email.sent_date_time.ToString("yyyyMMddHHmmss"), email.Z[CaseControl1Ext.Timestamp_Sent]);
+                Assert.Equal("Invoice 7", email.Z[StandardFieldKeys.Subject]);
+                Assert.Equal("alice@example.com", email.Z[StandardFieldKeys.FromAddress]);
+                Assert.Equal(email.sent_date_time.ToString("yyyyMMddHHmmss"), email.Z[StandardFieldKeys.Timestamp_Sent]);
                 Assert.Equal(new[] { "invoice.txt" }, email.attachments);
 
                 email.is_processed = true;

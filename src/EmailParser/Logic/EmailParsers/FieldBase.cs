@@ -29,15 +29,15 @@ namespace EmailParser.Logic.EmailParsers
 		// The standard keys of an e-mail's field collection, as the field editor offers them.
 		// Reference, ReceivedDate, ReceivedTime and OriginalSender match no key by meaning; they
 		// take the remaining keys in order.
-		public static readonly string Body_FieldName = CaseControl1Ext.Cleaned_Body;
-		public static readonly string Receiver_FieldName = CaseControl1Ext.ToAddress;
-		public static readonly string Reference_FieldName = CaseControl1Ext.Cleaned_BodySimpleText;
-		public static readonly string ReceivedDate_FieldName = CaseControl1Ext.CC;
-		public static readonly string ReceivedTime_FieldName = CaseControl1Ext.BCC;
-		public static readonly string ReceivedDateTime_FieldName = CaseControl1Ext.Timestamp_Received;
-		public static readonly string OriginalSender_FieldName = CaseControl1Ext.Timestamp_Sent;
-		public static readonly string Subject_FieldName = CaseControl1Ext.FullSenderName;
-		public static readonly string Sender_FieldName = CaseControl1Ext.FromAddress;
+		public static readonly string Body_FieldName = StandardFieldKeys.Cleaned_Body;
+		public static readonly string Receiver_FieldName = StandardFieldKeys.ToAddress;
+		public static readonly string Reference_FieldName = StandardFieldKeys.BodyHtml;
+		public static readonly string ReceivedDate_FieldName = StandardFieldKeys.CC;
+		public static readonly string ReceivedTime_FieldName = StandardFieldKeys.BCC;
+		public static readonly string ReceivedDateTime_FieldName = StandardFieldKeys.Timestamp_Received;
+		public static readonly string OriginalSender_FieldName = StandardFieldKeys.Timestamp_Sent;
+		public static readonly string Subject_FieldName = StandardFieldKeys.Subject;
+		public static readonly string Sender_FieldName = StandardFieldKeys.FromAddress;
 
         public abstract FieldResult ApplyField(string text);
         public abstract string get_field_description_name();
