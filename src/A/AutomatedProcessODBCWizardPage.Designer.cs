@@ -78,7 +78,7 @@ namespace A
 
         private void _PopulateDataSources()
         {
-            RB[] avail_connections = ZB.V();
+            RB[] avail_connections = OdbcDataSources.V();
 
             // kind of a kludge--but, we need to restore the user's selected
             string old_dsn = null;

@@ -172,7 +172,7 @@ namespace A
             }
             else if (type == typeof(AutomatedProcessExcelRead))
             {
-                FB excelReadPage = new FB();
+                AutomatedProcessExcelReadUI excelReadPage = new AutomatedProcessExcelReadUI();
                 excelReadPage.U = this;
                 if (loaded != null)
                     excelReadPage.UW(loaded as AutomatedProcessExcelRead);
@@ -213,7 +213,7 @@ namespace A
             }
             else if (type == typeof(AutomatedProcessMySQL))
             {
-                YB mySqlPage = new YB();
+                AutomatedProcessMySqlControl mySqlPage = new AutomatedProcessMySqlControl();
                 mySqlPage.U = this;
                 mySqlPage.GW(loaded as AutomatedProcessMySQL);
                 page = mySqlPage;
@@ -271,8 +271,8 @@ namespace A
         {
             if (page is InterfaceWizardAutomatedExcelSaver)
                 return ((InterfaceWizardAutomatedExcelSaver)page).GetAsAutomatedProcessExcel();
-            if (page is FB)
-                return ((FB)page).I();
+            if (page is AutomatedProcessExcelReadUI)
+                return ((AutomatedProcessExcelReadUI)page).I();
             if (page is AutomatedProcessExcelFindUI)
                 return ((AutomatedProcessExcelFindUI)page).ToAutomatedProcess();
             if (page is AutomatedProcessExcelUpdateUI && type == typeof(AutomatedProcessExcelDelete))
@@ -281,8 +281,8 @@ namespace A
                 return ((AutomatedProcessExcelUpdateUI)page).ToAutomatedProcess();
             if (page is AutomatedProcessMsSqlControl)
                 return ((AutomatedProcessMsSqlControl)page).RetrieveConfig();
-            if (page is YB)
-                return ((YB)page).TW();
+            if (page is AutomatedProcessMySqlControl)
+                return ((AutomatedProcessMySqlControl)page).TW();
             if (page is AutomatedProcessODBCWizardPage)
                 return ((AutomatedProcessODBCWizardPage)page).GetODBCProcess();
             if (page is SettingsControl_AutomatedProcesses_EmailForward)

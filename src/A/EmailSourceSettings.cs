@@ -34,7 +34,7 @@ namespace A
     private ToolStripMenuItem deleteMenuItem;
     private ToolStripMenuItem menuItem3;
     private VY popSettings = null;
-    private FY outlookSettings = null;
+    private EmailSourceOutlookControl outlookSettings = null;
     private GY imapSettings = null;
     private TY folderSettings = null;
     private Button sendTestButton;
@@ -844,7 +844,7 @@ namespace A
       this.folderSettings = new TY();
       this.popSettings = new VY();
       this.imapSettings = new GY();
-      this.outlookSettings = new FY();
+      this.outlookSettings = new EmailSourceOutlookControl();
       this.advancedHeaderPanel = new System.Windows.Forms.FlowLayoutPanel();
       this.advancedHeaderLabel = new System.Windows.Forms.Label();
       this.advancedLayout = new System.Windows.Forms.TableLayoutPanel();

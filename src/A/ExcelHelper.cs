@@ -7,10 +7,10 @@ namespace A
     /// <summary>
     /// Owns a list of AB entries, each holding an ExcelPackage.
     /// </summary>
-    public class QB
+    public class ExcelHelper
     {
         public List<AB> U = new List<AB>();
-        public QB()
+        public ExcelHelper()
         {
         }
 

@@ -31,7 +31,7 @@ namespace A {
 		public static bool manually_set_process_priority = false;
 		public static int process_priority = 2;
 
-		public static QB helper = new QB();
+		public static ExcelHelper helper = new ExcelHelper();
 
 		private static string config_folder_path = "";
 

@@ -692,7 +692,7 @@ namespace EvneFen {
 			m_insidetray.log_line2(error);
 		}
 
-		// The names the settings dialog (A.BY) calls after an import.
+		// The names the settings dialog (A.SettingsForm) calls after an import.
 		public void XY(string notes) => log_error(notes);
 		public void VY() => update_UI();
 

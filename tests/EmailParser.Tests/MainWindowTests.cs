@@ -158,7 +158,7 @@ namespace EmailParser.Tests
         {
             string log = Path.Combine(w.ConfigHome, "run.log");
             w.Click("when_toolstrip_edit_settings_is_clicked");
-            w.Dialog<BY>(by =>
+            w.Dialog<SettingsForm>(by =>
             {
                 Set(by, "_radioCheckRunSchedule", true);
                 ((ComboBox)StartedWindow.Get(by, "_comboRunScheduleUpMins")).SelectedIndex = 1;
@@ -173,7 +173,7 @@ namespace EmailParser.Tests
                 Set(by, "_checkStartMinimizedInSystemTray", true);
                 ((Button)StartedWindow.Get(by, "_buttonOk")).PerformClick();
             });
-            StartedWindow.WaitFor(() => (bool)w.UI(() => Application.OpenForms.OfType<BY>().Count() == 0));
+            StartedWindow.WaitFor(() => (bool)w.UI(() => Application.OpenForms.OfType<SettingsForm>().Count() == 0));
             try
             {
                 // Read on the window's thread, once its handler has gone on from the closed dialog.
@@ -188,7 +188,7 @@ namespace EmailParser.Tests
 
                 w.UI(() =>
                 {
-                    using (BY by = new BY(w.Window, false))
+                    using (SettingsForm by = new SettingsForm(w.Window, false))
                     {
                         Assert.Equal(1, ((ComboBox)StartedWindow.Get(by, "_comboRunScheduleUpMins")).SelectedIndex);
                         Assert.Equal(2, ((NumericUpDown)StartedWindow.Get(by, "_radioNUpMinsRunSchedule")).Value);
@@ -226,12 +226,12 @@ namespace EmailParser.Tests
             {
                 using (EditSignatureDialog progress = new EditSignatureDialog(zip, false, true, "exported"))
                     progress.ShowDialog(w.Window);
-                using (BY by = new BY(w.Window, false))
+                using (SettingsForm by = new SettingsForm(w.Window, false))
                 {
-                    Version version = typeof(BY).Assembly.GetName().Version;
+                    Version version = typeof(SettingsForm).Assembly.GetName().Version;
                     Assert.Equal(VG.W(25326) + version.Major + VG.W(110) + version.Minor, ((Label)StartedWindow.Get(by, "_labelAppVersion")).Text);
                     string built = ((Label)StartedWindow.Get(by, "_labelBuildDate")).Text.Substring(VG.W(25355).Length);
-                    Assert.True(Math.Abs((DateTime.Parse(built) - File.GetLastWriteTime(new Uri(typeof(BY).Assembly.CodeBase).LocalPath)).TotalMinutes) < 10);
+                    Assert.True(Math.Abs((DateTime.Parse(built) - File.GetLastWriteTime(new Uri(typeof(SettingsForm).Assembly.CodeBase).LocalPath)).TotalMinutes) < 10);
                 }
                 return null;
             });

@@ -169,7 +169,7 @@ namespace EmailParser.Tests
             Directory.CreateDirectory(Path.Combine(dir, "Inbox"));
             File.WriteAllText(Path.Combine(dir, "Inbox", "1.eml"), "Subject: x\r\n\r\nx\r\n");
             EmailSourceSettings outlook = NewSource("Outlook Folder");
-            FY panel = F<FY>(outlook, "outlookSettings");
+            EmailSourceOutlookControl panel = F<EmailSourceOutlookControl>(outlook, "outlookSettings");
             F<TextBox>(panel, "pstFileTextBox").Text = dir;
             OpenedForms.OnDialog<NY>(picker => F<TreeView>(picker, "treeView1").Visible, picker => Click(picker, "btnOK"));
             F<Button>(panel, "outlookFolderButton").PerformClick();

@@ -8,7 +8,7 @@ namespace A
     /// Settings panel for reading one spreadsheet row. It edits a file path, a sheet name and a row
     /// number.
     /// </summary>
-    public class FB : UserControl
+    public class AutomatedProcessExcelReadUI : UserControl
     {
         public AutomatedProcessSettings U;
 
@@ -30,7 +30,7 @@ namespace A
         private System.Windows.Forms.LinkLabel topLinkLabel;
         private TextBox rowTextBox;
 
-        public FB()
+        public AutomatedProcessExcelReadUI()
         {
             InitializeComponent();
         }

@@ -10,7 +10,7 @@ namespace A
     /// <summary>
     /// Configuration control for a MySQL-backed automated parser process.
     /// </summary>
-    public class YB : UserControl
+    public class AutomatedProcessMySqlControl : UserControl
     {
         public AutomatedProcessSettings U;
         private IContainer components;
@@ -52,7 +52,7 @@ namespace A
             }
             numericUpDownPort.Enabled = true;
         }
-        public YB()
+        public AutomatedProcessMySqlControl()
         {
             InitializeComponent();
             // Going from unchecked to checked raises CheckedChanged, which fixes the port at 3306.
@@ -524,11 +524,11 @@ namespace A
             linkLabelSqlHelp.Text = "SQL reference";
             linkLabelSqlHelp.LinkClicked += new LinkLabelLinkClickedEventHandler(linkLabelSqlHelp_LinkClicked);
             // 
-            // YB
+            // AutomatedProcessMySqlControl
             // 
             AutoScaleMode = AutoScaleMode.Inherit;
             Controls.Add(tableLayoutPanelMain);
-            Name = "YB";
+            Name = "AutomatedProcessMySqlControl";
             Size = new Size(1728, 971);
             groupBoxConnection.ResumeLayout(false);
             groupBoxConnection.PerformLayout();

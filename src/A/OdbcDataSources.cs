@@ -9,7 +9,7 @@ namespace A
     /// The ODBC data sources of this machine, read through the ODBC driver manager
     /// (SQLDataSources). V returns null when the driver manager cannot be reached.
     /// </summary>
-    internal static class ZB
+    internal static class OdbcDataSources
     {
         [DllImport("odbc32.dll")]
         private static extern short SQLAllocHandle(short handleType, IntPtr inputHandle, out IntPtr outputHandle);

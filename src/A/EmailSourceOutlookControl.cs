@@ -9,7 +9,7 @@ namespace A
     /// The source editor's panel for an Outlook folder source: the address, the .pst file and the
     /// folder in it (picked with NY). Its operations have the same roles as the other panels'.
     /// </summary>
-    public class FY : UserControl
+    public class EmailSourceOutlookControl : UserControl
     {
         private TableLayoutPanel layout = new TableLayoutPanel();
         private TextBox emailAddressTextBox = new TextBox();
@@ -18,7 +18,7 @@ namespace A
         private Button pstFileButton = new Button();
         private Button outlookFolderButton = new Button();
 
-        public FY()
+        public EmailSourceOutlookControl()
         {
             layout.ColumnCount = 3;
             layout.ColumnStyles.Add(new ColumnStyle());

@@ -12,7 +12,7 @@ namespace A
     using L = EmailParser.TextInputForm;
 
     /// <summary>Summary description for SettingsForm.</summary>
-    public class BY : Form
+    public class SettingsForm : Form
     {
         /// <summary>Owner form.</summary>
         private NW _mainForm = null;
@@ -86,7 +86,7 @@ namespace A
         /// Constructor.
         /// </summary>
         /// <param name="mainForm">Owner form sending call.</param>
-        public BY(NW mainForm, bool isProVersion)
+        public SettingsForm(NW mainForm, bool isProVersion)
         {
             //
             // Required for Windows Form Designer support
@@ -1594,7 +1594,7 @@ namespace A
             this._buttonCancel.UseVisualStyleBackColor = true;
             this._buttonCancel.Click += new System.EventHandler(this.processCancel);
             // 
-            // BY
+            // SettingsForm
             // 
             this.AcceptButton = this._buttonOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(12F, 25F);
