@@ -144,7 +144,6 @@ namespace EmailParser.Logic.AutomatedProcesses
                     command.ExecuteNonQuery();
 
                     Tools.Log("None or more than one rows of data would be returned by the SQL statement. Column aliases were not used. No data will be extracted.", Tools.MessageType.general, null, null);
-                    connection.Close();
                 }
 
                 return true;

@@ -114,7 +114,6 @@ namespace EmailParser.Logic.AutomatedProcesses
                     int records_affected = command.ExecuteNonQuery();
 
                     Tools.Log("Query executed. No data will be extracted.", Tools.MessageType.general, null, null);
-					current_odbc_connection.Close();
                 }
 
                 return true;

@@ -151,6 +151,9 @@ namespace EmailParser.Logic.EmailSources
             if (input_email == null)
                 return;
 
+            // Set before the referenced filters run, so a filter that lists itself, or two that
+            // list each other, run once. Filter catches every exception, so the flag holds
+            // whatever the outcome.
             this.has_been_run = true;
 
             // The referenced filters run before this one so that their output fields describe the
@@ -180,9 +183,6 @@ namespace EmailParser.Logic.EmailSources
             MessageConsole.Post(EmbeddedStrings.Strings.doing_filter + this.name, MessageConsole.MessageType.title);
             
             this.Filter(input_email);
-            // This flag is set whatever the outcome, since Filter catches every exception and
-            // always marks the email as passed or blocked.
-            this.has_been_run = true;
 
             // The email is added to the table after every filtering, whichever output field was
             // set.
