@@ -170,6 +170,10 @@ namespace EmailParser.Tests
                 EmailData email = Email("O'Brien");
                 Assert.True(process.B(email, null, false));
                 Assert.Equal("42", email.fields["found"]);
+                // A field outside braces is a parameter too, also where the statement quotes it.
+                process.sql_sentence = "SELECT amount AS quoted FROM " + table + " WHERE customer = '[[customer]]'";
+                Assert.True(process.B(email, null, false));
+                Assert.Equal("42", email.fields["quoted"]);
             }
             finally { Scalar("DROP TABLE " + table); }
         }

@@ -802,7 +802,11 @@ namespace EmailParser.Logic.AutomatedProcesses {
                 {
                     return create_parameter(command, M.Value.Replace("{", "").Replace("}", ""), email.fields);
                 });
-                string query_parsed = replace_variables_in_string(expanded2, email.fields);
+                // A field outside braces is a parameter too; quotes written around it are dropped.
+                string query_parsed = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(expanded2, M =>
+                {
+                    return create_parameter(command, M.Groups[2].Value, email.fields);
+                });
                 command.Connection = connection;
                 command.CommandText = query_parsed;
                 AppForm.current_logic.WriteToLog("Executing SQL.");

@@ -80,7 +80,9 @@ namespace EmailParser.Logic.AutomatedProcesses
                         return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
                 sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
                         return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
-                sql_sentence = Replace(sql_sentence, output_email.Fields);
+                // A field outside braces is a parameter too; quotes written around it are dropped.
+                sql_sentence = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
+                        return CreateSQLParam(command, matchme.Groups[2].Value, output_email.Fields); }));
                 #endregion
 
                 command.CommandText = sql_sentence;
