@@ -196,6 +196,9 @@ namespace EmailParser.Tests
                 AutomatedProcessODBC process = new AutomatedProcessODBC { odbc_dsn = "EmailParserTest", sql_statement = "INSERT INTO " + table + " (customer, amount) VALUES ('[[customer]]', [[amount]])" };
                 Assert.True(process.B(Email("O'Brien"), null, false));
                 Assert.Equal("O'Brien", Scalar("SELECT customer FROM " + table + " WHERE amount = 42"));
+                // The fields are parameters, so a backslash is stored as it is.
+                Assert.True(process.B(Email(@"Sales\North"), null, false));
+                Assert.Equal(@"Sales\North", Scalar("SELECT customer FROM " + table + " WHERE customer LIKE 'Sales%'"));
             }
             finally { Scalar("DROP TABLE " + table); }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.Odbc;
+using System.Text.RegularExpressions;
 
 #if WINDOWS
 using System.Windows.Forms;
@@ -59,7 +60,6 @@ namespace EmailParser.Logic.AutomatedProcesses
                 for (int i = 0; i < output_email.Fields.Count; i++)
                 {
                     string field_value = output_email.Fields[i];
-                    field_value = field_value.Replace("'", @"''");
                     field_value = field_value.Replace(AppConfig.variable_content_start_delimiter, "");
                     field_value = field_value.Replace(Config.right_arrow, "");
                     field_value = field_value.Replace(Config.dot, "");
@@ -71,7 +71,9 @@ namespace EmailParser.Logic.AutomatedProcesses
                 Tools.Log("Executing SQL statement on ODBC server...", Tools.MessageType.general, null, null);
 
                 OdbcCommand command = new OdbcCommand();
-                command.CommandText = odbc_statement;
+                // Each field goes in as a parameter at its "?"; quotes written around it are dropped.
+                command.CommandText = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(sql_statement, delegate(Match matchme) {
+                        command.Parameters.AddWithValue("@param" + command.Parameters.Count, Replace(matchme.Groups[2].Value, clean_parameters)); return "?"; });
                 command.Connection = current_odbc_connection;
 
                 if (odbc_statement.Length < 1000)
