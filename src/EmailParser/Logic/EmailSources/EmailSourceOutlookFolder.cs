@@ -179,11 +179,11 @@ namespace EmailParser.Logic.EmailSources
                 logTB.debug("Getting Outlook folder list");
                 //Recursive PST folder call
                 PstFolderCollection pst_folders = pst_reader.GetRootFolder(true);
-                pst_reader.Close();
                 foreach (PstFolder pst_folder in pst_folders)
                 {
                     result.Add(new HS<String, int>(pst_folder.Name, pst_folder.Items.Count));
                 }
+                pst_reader.Close();
                 return result;
             }
             catch
