@@ -62,9 +62,9 @@ namespace A {
         // This event handler is where the actual,
         // potentially time-consuming work is done.
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e) {
-            // DoWork runs on a worker thread, yet it touches the tree view directly here and when
-            // adding nodes; only the status text goes through Invoke.
-            this.treeView1.ImageList = this.imageList1;
+            // DoWork runs on a worker thread, so the tree view, like the status text, is changed
+            // through Invoke.
+            this.treeView1.Invoke((MethodInvoker)delegate { this.treeView1.ImageList = this.imageList1; });
 
             try {
                 this.RefreshStatus("Loading folders.  One moment please...");
@@ -72,7 +72,7 @@ namespace A {
                 foreach (var nameAndCount in this.folder.GetSubFolders()) {
                     // Each node's key is the bare folder name and its text appends the count, e.g.
                     // "Inbox  (42)"; image 0 is shown normally and image 1 when selected.
-                    this.treeView1.Nodes.Add(nameAndCount.First, String.Format(@"{0}  ({1:d})", nameAndCount.First, nameAndCount.Second), 0, 1);
+                    this.treeView1.Invoke((MethodInvoker)delegate { this.treeView1.Nodes.Add(nameAndCount.First, String.Format(@"{0}  ({1:d})", nameAndCount.First, nameAndCount.Second), 0, 1); });
                 }
 
                 this.RefreshStatus("Reading folders is complete.");
