@@ -17,6 +17,7 @@ namespace EvneFen {
 		private Process m_process;
 		private bool m_running_service;
 		private EmailParserService.EmailParserServiceDefinition m_endpoint;
+		private ChannelFactory<EmailParserService.EmailParserServiceDefinition> m_channel;
 		private NamedPipeServerStream m_pipe;
 		private const string PipeName = "PipeToEmailParserUI";
 		private bool m_turn_off_when_finished;
@@ -197,14 +198,14 @@ namespace EvneFen {
 		}
 
 		/// <summary>
-		/// Each call creates a new channel over the local named pipe endpoint. Callers reconnect
-		/// before every service call.
+		/// Each call creates a new channel over the local named pipe endpoint and closes the one
+		/// before. Callers reconnect before every service call.
 		/// </summary>
 		public void connect_to_service() {
 			try {
-				ChannelFactory<EmailParserService.EmailParserServiceDefinition>
-					channel = new ChannelFactory<EmailParserService.EmailParserServiceDefinition>(new NetNamedPipeBinding(), new EndpointAddress("net.pipe://localhost/EmailParser"));
-				m_endpoint = channel.CreateChannel();
+				if (m_channel != null) m_channel.Abort();
+				m_channel = new ChannelFactory<EmailParserService.EmailParserServiceDefinition>(new NetNamedPipeBinding(), new EndpointAddress("net.pipe://localhost/EmailParser"));
+				m_endpoint = m_channel.CreateChannel();
 			}
 			catch {
 				MessageBox.Show("Could not Create Connection to the Service Please Email Us");
