@@ -163,7 +163,8 @@ namespace EmailParser
 
 			if (item.IsHeader)
 			{
-				e.Graphics.FillRectangle(new SolidBrush(cmbImages.BackColor), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(cmbImages.BackColor))
+					e.Graphics.FillRectangle(brush, e.Bounds);
 				if (item.CommOne.Length > 0)
 				{
 					Font fontCopyright = new Font(cmbImages.Font.FontFamily, cmbImages.Font.Size + 1, FontStyle.Regular);
@@ -175,6 +176,7 @@ namespace EmailParser
 					// The line starts at the measured text width, which is counted from 0 although
 					// the text is drawn at x = 5.
 					e.Graphics.DrawLine(Pens.LightGray, (int)sizeCopyright.Width, e.Bounds.Y + e.Bounds.Height / 2, e.Bounds.X + e.Bounds.Width, e.Bounds.Y + e.Bounds.Height / 2);
+					fontCopyright.Dispose();
 				}
 				return;
 			}
@@ -198,7 +200,8 @@ namespace EmailParser
 			// event nodes in the image area with the control's back color.
 			if ((e.State & System.Windows.Forms.DrawItemState.Focus) == 0)
 			{
-				e.Graphics.FillRectangle(new SolidBrush(cmbImages.BackColor), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(cmbImages.BackColor))
+					e.Graphics.FillRectangle(brush, e.Bounds);
 				e.Graphics.DrawString(textPrefix, cmbImages.Font, Brushes.Black, new Point(x1, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
 				e.Graphics.DrawString(textBold, fontBold, Brushes.Black, new Point(x2, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
 				e.Graphics.DrawString(textPostfix, cmbImages.Font, Brushes.Black, new Point(x3, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
@@ -212,8 +215,9 @@ namespace EmailParser
 				}
 				if (item.Image != null)
 				{
-					e.Graphics.DrawImage(
-							new Bitmap(item.Image, new Size(offset, offset)),
+					using (Bitmap image = new Bitmap(item.Image, new Size(offset, offset)))
+						e.Graphics.DrawImage(
+							image,
 							new Point(e.Bounds.X + indent, e.Bounds.Y));
 				}
 			}
@@ -221,7 +225,7 @@ namespace EmailParser
 			// event nodes in the image area with the highlight color.
 			else
 			{
-				e.Graphics.FillRectangle(new SolidBrush(SystemColors.Highlight), e.Bounds);
+				e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
 				e.Graphics.DrawString(textPrefix, cmbImages.Font, SystemBrushes.HighlightText, new Point(x1, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
 				e.Graphics.DrawString(textBold, fontBold, SystemBrushes.HighlightText, new Point(x2, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
 				e.Graphics.DrawString(textPostfix, cmbImages.Font, SystemBrushes.HighlightText, new Point(x3, e.Bounds.Y + (e.Bounds.Height - cmbImages.Font.Height) / 2));
@@ -233,11 +237,13 @@ namespace EmailParser
 				}
 				if (item.Image != null)
 				{
-					e.Graphics.DrawImage(
-							new Bitmap(item.Image, new Size(offset, offset)),
+					using (Bitmap image = new Bitmap(item.Image, new Size(offset, offset)))
+						e.Graphics.DrawImage(
+							image,
 							new Point(e.Bounds.X + indent, e.Bounds.Y));
 				}
 			}
+			fontBold.Dispose();
 		}
 
 		// This method is invoked after an item in the collection is selected.
@@ -321,6 +327,7 @@ namespace EmailParser
 					width = newWidth;
 				}
 			}
+			g.Dispose();
 
 			comboBox.DropDownWidth = width;
 		}
