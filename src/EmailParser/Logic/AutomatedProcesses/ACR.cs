@@ -210,6 +210,11 @@ namespace EmailParser.Logic.AutomatedProcesses {
             
             return parsed;
         }
+        /// <summary>
+        /// Matches a field reference together with the quotes written around it, if any; group 2
+        /// is the reference.
+        /// </summary>
+        protected static Regex quoted_variable_regex() => new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1");
         public bool is_the_class_that_starts_the_process(AutomatedProcessBase apb) {
             return false;
         }
@@ -803,7 +808,7 @@ namespace EmailParser.Logic.AutomatedProcesses {
                     return create_parameter(command, M.Value.Replace("{", "").Replace("}", ""), email.fields);
                 });
                 // A field outside braces is a parameter too; quotes written around it are dropped.
-                string query_parsed = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(expanded2, M =>
+                string query_parsed = quoted_variable_regex().Replace(expanded2, M =>
                 {
                     return create_parameter(command, M.Groups[2].Value, email.fields);
                 });

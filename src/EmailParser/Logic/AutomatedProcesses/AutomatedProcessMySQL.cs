@@ -81,7 +81,7 @@ namespace EmailParser.Logic.AutomatedProcesses
                 sql_sentence = new Regex(@"{(.*?[^\\])}").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
                         return CreateSQLParam(command, Tools.UnescapeText(matchme.Groups[1].Value), output_email.Fields); }));
                 // A field outside braces is a parameter too; quotes written around it are dropped.
-                sql_sentence = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
+                sql_sentence = quoted_variable_regex().Replace(sql_sentence, new MatchEvaluator(delegate(Match matchme) {
                         return CreateSQLParam(command, matchme.Groups[2].Value, output_email.Fields); }));
                 #endregion
 

@@ -72,7 +72,7 @@ namespace EmailParser.Logic.AutomatedProcesses
 
                 OdbcCommand command = new OdbcCommand();
                 // Each field goes in as a parameter at its "?"; quotes written around it are dropped.
-                command.CommandText = new Regex("(['\"]?)(" + Localization.Current.GetString("automated_process_variable_pattern") + ")\\1").Replace(sql_statement, delegate(Match matchme) {
+                command.CommandText = quoted_variable_regex().Replace(sql_statement, delegate(Match matchme) {
                         command.Parameters.AddWithValue("@param" + command.Parameters.Count, Replace(matchme.Groups[2].Value, clean_parameters)); return "?"; });
                 command.Connection = current_odbc_connection;
 
